@@ -1,0 +1,7 @@
+namespace PELVAVIO.Common.DomainObjects
+{		
+	public interface IDomainObjectFilter
+	{
+		bool Test(DomainObject obj);
+	}	
+}

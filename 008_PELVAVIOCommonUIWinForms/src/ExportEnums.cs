@@ -1,0 +1,35 @@
+namespace PELVAVIO.Common.UI.WinForms
+{
+	#region ExportFormat enum
+	public enum ExportFormat
+	{
+		Excel,
+		Word,
+		Html,
+		PowerPoint,
+		Xml
+	}
+	#endregion
+
+	#region ExportFormatFlags enum
+	public enum ExportFormatFlags
+	{
+		None = 0x00,
+		Excel = 0x01,
+		Word = 0x02,
+		Html = 0x04,
+		PowerPoint = 0x08,
+		/// <summary>
+		/// Xml equals 0x0F, the sum of the four flags, so testing for Xml also matches any of them.
+		/// </summary>
+		Xml = ExportFormatFlags.Excel + ExportFormatFlags.Word + ExportFormatFlags.Html + ExportFormatFlags.PowerPoint,
+		/// <summary>
+		/// 0xFF sets bits beyond the defined flags.
+		/// </summary>
+		All = 0xFF
+	}
+
+
+
+	#endregion
+}
