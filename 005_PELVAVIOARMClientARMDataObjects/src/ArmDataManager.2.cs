@@ -469,8 +469,8 @@ namespace PELVAVIO.ARMClient.ARMDataObjects
 				
 				ArmOrder order = iter.Current as ArmOrder;
 				// The requirements come from every order on this stop, with the requirement
-				// filter's first argument set to false. Unlike the trip upload, zero-quantity
-				// requirements are not dropped here.
+				// filter's first argument set to false. As in the trip upload, requirements with
+				// both required and actual quantity at zero are dropped here.
 				DomainObjectFilterEnumerator reqIter = new RequirementFilterIter(m_data.Requirements, new FilterRequirementsByOrder(false, order.ORDER_ID));
 				while(reqIter.MoveNext())
 				{

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 
-using PELVAVIO.Common.UserPreferences;
 
 namespace PELVAVIO.Common.UI.WinForms
 {

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Threading;
 using System.Text.RegularExpressions;
 using Binarymission.WinFormControls;
-using PELVAVIO.Common.UserPreferences;
 
 namespace PELVAVIO.Common.UI.WinForms
 {

@@ -10,7 +10,7 @@ namespace PELVAVIO.Common.UI.WinForms.Layouts
 	/// Base for layout managers: listens to the container's Layout event and to attribute changes,
 	/// and leaves child placement to LayoutContainer.
 	/// </summary>
-	public abstract class AbstractLayoutManager : System.ComponentModel.Component, ILayoutManager
+	public abstract class AbstractLayoutManager : System.ComponentModel.Component, ILayoutManager, IDisposable
 	{
 		#region Internal members
 		private IContainer components;
