@@ -14,6 +14,9 @@ namespace PELVAVIO.ARMClient
 	using PELVAVIO.ARMClient.Controllers;
 	using PELVAVIO.ARMClient.Panels;
 	using PELVAVIO.ARMClient.Dialogs;
+	using CommonMessageBox = PELVAVIO.Common.UI.WinForms.CommonMessageBox;
+	using CommonMessageBoxQuestion = PELVAVIO.Common.UI.WinForms.CommonMessageBoxQuestion;
+	using UIValidator = PELVAVIO.Common.UI.WinForms.UIValidator;
 
 	// Logging tools
 	using log4net;

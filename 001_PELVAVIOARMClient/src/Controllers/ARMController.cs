@@ -9,6 +9,8 @@ using PELVAVIO.ARMClient.Utils;
 using PELVAVIO.Common.UI.WinForms;
 using PELVAVIO.ARM.DomainObjects;
 using log4net;
+using CommonMessageBox = PELVAVIO.Common.UI.WinForms.CommonMessageBox;
+using CommonMessageBoxQuestion = PELVAVIO.Common.UI.WinForms.CommonMessageBoxQuestion;
 
 
 

@@ -6,9 +6,11 @@ using System.Windows.Forms;
 
 using PELVAVIO.ARM;
 using PELVAVIO.ARM.DomainObjects;
-using PELVAVIO.ARMClient.Data;
 using PELVAVIO.ARMClient.Utils;
 using PELVAVIO.Common.UI.WinForms;
+using CommonMessageBox = PELVAVIO.Common.UI.WinForms.CommonMessageBox;
+using CommonMessageBoxQuestion = PELVAVIO.Common.UI.WinForms.CommonMessageBoxQuestion;
+using TypedColumnHeader = PELVAVIO.Common.UI.WinForms.TypedColumnHeader;
 
 namespace PELVAVIO.ARMClient.Panels
 {
@@ -167,8 +169,8 @@ namespace PELVAVIO.ARMClient.Panels
 				| System.Windows.Forms.AnchorStyles.Left)));
 			this.listView_UnitLoad.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(252)), ((System.Byte)(252)), ((System.Byte)(253)));
 			this.listView_UnitLoad.CurrentSortColumn = 0;
-			this.listView_UnitLoad.CurrentSortOrder = PELVAVIO.Common.UI.WinForms.SortOrder.Unsorted;
-			this.listView_UnitLoad.ExportFormatFlags = PELVAVIO.Common.UI.WinForms.ExportFormatFlags.PlainText;
+			this.listView_UnitLoad.CurrentSortOrder = PELVAVIO.Common.UI.WinForms.SortOrder.None;
+			this.listView_UnitLoad.ExportFormatFlags = PELVAVIO.Common.UI.WinForms.ExportFormatFlags.None;
 			this.listView_UnitLoad.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.listView_UnitLoad.FullRowSelect = true;
 			this.listView_UnitLoad.GridLines = true;

@@ -92,7 +92,7 @@ namespace PELVAVIO.ARMClient.Panels
             this.listView_Variances.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(252)), ((System.Byte)(252)), ((System.Byte)(253)));
             this.listView_Variances.CurrentSortColumn = 0;
             this.listView_Variances.CurrentSortOrder = PELVAVIO.Common.UI.WinForms.SortOrder.None;
-            this.listView_Variances.ExportFormatFlags = PELVAVIO.Common.UI.WinForms.ExportFormatFlags.PlainText;
+            this.listView_Variances.ExportFormatFlags = PELVAVIO.Common.UI.WinForms.ExportFormatFlags.None;
             this.listView_Variances.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
             this.listView_Variances.FullRowSelect = true;
             this.listView_Variances.GridLines = true;
