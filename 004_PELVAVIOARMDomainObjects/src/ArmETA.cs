@@ -603,6 +603,33 @@ namespace PELVAVIO.ARM.DomainObjects
 		}
 
 		/// <summary>
+		/// Reads back what GetObjectData writes, under the same keys; dates written as ticks are
+		/// rebuilt from them.
+		/// </summary>
+		protected ArmETA(SerializationInfo info, StreamingContext context)
+		{
+			string version = info.GetString("version");
+			m_STOP_DETAIL_INSTANCE_ID = info.GetInt32("m_STOP_DETAIL_INSTANCE_ID");
+			m_TRIP_INSTANCE_ID = info.GetInt32("m_TRIP_INSTANCE_ID");
+			m_SCHED_ARRV_DATETIME = new DateTime(info.GetInt64("m_SCHED_ARRV_DATETIME"));
+			m_STOP_NUMBER = info.GetInt16("m_STOP_NUMBER");
+			m_ENTITY_NAME = info.GetString("m_ENTITY_NAME");
+			m_ETA_ID = info.GetInt32("m_ETA_ID");
+			m_ETA = new DateTime(info.GetInt64("m_ETA"));
+			m_ETA_REASON_CODE = info.GetInt32("m_ETA_REASON_CODE");
+			m_CURRENT_CITY = info.GetString("m_CURRENT_CITY");
+			m_CURRENT_STATE = info.GetString("m_CURRENT_STATE");
+			m_COUNTRY_SKEY = info.GetInt32("m_COUNTRY_SKEY");
+			m_CURRENT_LAT = info.GetDouble("m_CURRENT_LAT");
+			m_CURRENT_LONG = info.GetDouble("m_CURRENT_LONG");
+			m_EDI_214_STATUS = info.GetInt32("m_EDI_214_STATUS");
+			m_REVISION_DATETIME = info.GetDateTime("m_REVISION_DATETIME");
+			m_VOICE_FILE_NAME = info.GetString("m_VOICE_FILE_NAME");
+			m_COMMENT = info.GetString("m_COMMENT");
+			m_CURRENT_STOP_DETAIL_INSTANCE_ID = info.GetInt32("m_CURRENT_STOP_DETAIL_INSTANCE_ID");
+		}
+
+		/// <summary>
 		/// The key names and value types written here are the contract with any reader. Renaming a
 		/// key or changing a type breaks data that has already been serialized.
 		/// </summary>

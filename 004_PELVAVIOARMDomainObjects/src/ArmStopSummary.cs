@@ -382,6 +382,32 @@ namespace PELVAVIO.ARM.DomainObjects
       }
 
       /// <summary>
+      /// Reads back what GetObjectData writes, under the same keys; dates written as ticks are
+      /// rebuilt from them.
+      /// </summary>
+      protected ArmStopSummary(SerializationInfo info, StreamingContext context)
+      {
+         string version = info.GetString("version");
+         m_STOP_DETAIL_INSTANCE_ID = info.GetInt32("m_STOP_DETAIL_INSTANCE_ID");
+         m_TRIP_INSTANCE_ID = info.GetInt32("m_TRIP_INSTANCE_ID");
+         m_STOP_NUMBER = info.GetInt16("m_STOP_NUMBER");
+         m_SCHED_ARRV_DATETIME = new DateTime(info.GetInt64("m_SCHED_ARRV_DATETIME"));
+         m_SCHED_DEPART_DATETIME = new DateTime(info.GetInt64("m_SCHED_DEPART_DATETIME"));
+         m_ACTUAL_ARRV_DATETIME = new DateTime(info.GetInt64("m_ACTUAL_ARRV_DATETIME"));
+         m_ACTUAL_DEPART_DATETIME = new DateTime(info.GetInt64("m_ACTUAL_DEPART_DATETIME"));
+         m_SCHED_START_DATETIME = new DateTime(info.GetInt64("m_SCHED_START_DATETIME"));
+         m_SCHED_END_DATETIME = new DateTime(info.GetInt64("m_SCHED_END_DATETIME"));
+         m_ACTUAL_START_DATETIME = new DateTime(info.GetInt64("m_ACTUAL_START_DATETIME"));
+         m_ACTUAL_END_DATETIME = new DateTime(info.GetInt64("m_ACTUAL_END_DATETIME"));
+         m_CURRENT_STATUS = info.GetInt32("m_CURRENT_STATUS");
+         m_ENTITY_NAME = info.GetString("m_ENTITY_NAME");
+         m_ROUTE_ID_NUMBER = info.GetString("m_ROUTE_ID_NUMBER");
+         m_EZ_STOP_ID = info.GetInt32("m_EZ_STOP_ID");
+         m_IMC_ARRIVE_STATUS = info.GetInt32("m_IMC_ARRIVE_STATUS");
+         m_IMC_DEPART_STATUS = info.GetInt32("m_IMC_DEPART_STATUS");
+      }
+
+      /// <summary>
       /// The field names used here are the contract with the reader; renaming a field without
       /// changing its key here keeps the old key, and changing a key breaks data already written.
       /// </summary>

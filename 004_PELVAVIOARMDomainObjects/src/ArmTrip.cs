@@ -899,6 +899,38 @@ namespace PELVAVIO.ARM.DomainObjects
         }
         #region Serialization
         /// <summary>
+        /// Reads back what GetObjectData writes, under the same keys; dates written as ticks are
+        /// rebuilt from them.
+        /// </summary>
+        protected ArmTrip(SerializationInfo info, StreamingContext context)
+        {
+            string version = info.GetString("version");
+            m_TRIP_INSTANCE_ID = info.GetInt32("m_TRIP_INSTANCE_ID");
+            m_PURCHASED_TRANS = info.GetString("m_PURCHASED_TRANS");
+            m_TRIP_NUMBER = info.GetInt16("m_TRIP_NUMBER");
+            m_SCHED_START_DATETIME = new DateTime(info.GetInt64("m_SCHED_START_DATETIME"));
+            m_SCHED_END_DATETIME = new DateTime(info.GetInt64("m_SCHED_END_DATETIME"));
+            m_SCHED_DISTANCE = info.GetDouble("m_SCHED_DISTANCE");
+            m_ACTUAL_START_DATETIME = new DateTime(info.GetInt64("m_ACTUAL_START_DATETIME"));
+            m_ACTUAL_END_DATETIME = new DateTime(info.GetInt64("m_ACTUAL_END_DATETIME"));
+            m_CURRENT_STATUS = info.GetInt32("m_CURRENT_STATUS");
+            m_ROUTE_START_DATE = new DateTime(info.GetInt64("m_ROUTE_START_DATE"));
+            m_RACKS_IN_TRAILER = info.GetInt16("m_RACKS_IN_TRAILER");
+            m_REVISION_DATETIME = info.GetDateTime("m_REVISION_DATETIME");
+            m_ROUTE_ID_NUMBER = info.GetString("m_ROUTE_ID_NUMBER");
+            m_ROUTE_ID_NUMBER_ALIAS = info.GetString("m_ROUTE_ID_NUMBER_ALIAS");
+            m_ROUTE_TYPE = info.GetString("m_ROUTE_TYPE");
+            m_CONVEYANCE_ID_NUMBER = info.GetString("m_CONVEYANCE_ID_NUMBER");
+            m_CONVEYANCE_SCAC = info.GetString("m_CONVEYANCE_SCAC");
+            m_TRIP_COMMENTS = info.GetString("m_TRIP_COMMENTS");
+            m_ROUTE_MGR1_NUMBER = info.GetString("m_ROUTE_MGR1_NUMBER");
+            m_ROUTE_MGR1_NAME = info.GetString("m_ROUTE_MGR1_NAME");
+            m_POWER_UNIT_NUMBER = info.GetString("m_POWER_UNIT_NUMBER");
+            m_POWER_UNIT_SCAC = info.GetString("m_POWER_UNIT_SCAC");
+            m_COST_CENTER_CODE = info.GetString("m_COST_CENTER_CODE");
+        }
+
+        /// <summary>
         /// Returns a serialized version of the message.
         /// </summary>
         /// <param name="info"></param>

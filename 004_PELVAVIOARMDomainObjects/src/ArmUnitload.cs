@@ -630,6 +630,38 @@ namespace PELVAVIO.ARM.DomainObjects
             return (Details);
         }
 
+        /// <summary>
+        /// Reads back what GetObjectData writes, under the same keys; dates written as ticks are
+        /// rebuilt from them.
+        /// </summary>
+        protected ArmUnitload(SerializationInfo info, StreamingContext context)
+        {
+            string version = info.GetString("version");
+            m_UNITLOAD_NUMBER = info.GetString("m_UNITLOAD_NUMBER");
+            m_STOP_REFERENCE_ID = info.GetInt32("m_STOP_REFERENCE_ID");
+            m_LOCATION_ID = info.GetInt32("m_LOCATION_ID");
+            m_SUB_LOCATION_ID = info.GetInt32("m_SUB_LOCATION_ID");
+            m_CONVEYANCE_SCAC = info.GetString("m_CONVEYANCE_SCAC");
+            m_CONVEYANCE_ID_NUMBER = info.GetString("m_CONVEYANCE_ID_NUMBER");
+            m_STATUS = info.GetInt32("m_STATUS");
+            m_REVISION_DATETIME = info.GetDateTime("m_REVISION_DATETIME");
+            m_MASTER_UNITLOAD_ID = info.GetString("m_MASTER_UNITLOAD_ID");
+            m_PRE_ADVISE_ID = info.GetInt32("m_PRE_ADVISE_ID");
+            m_COLLECTION_DATE = new DateTime(info.GetInt64("m_COLLECTION_DATE"));
+            m_SHIPMENT_ID_NUMBER = info.GetString("m_SHIPMENT_ID_NUMBER");
+            m_ULTIMATE_ORIGIN_ID = info.GetInt32("m_ULTIMATE_ORIGIN_ID");
+            m_ULTIMATE_DEST_ID = info.GetInt32("m_ULTIMATE_DEST_ID");
+            m_CONTAINMENT_TYPE_ID = info.GetInt32("m_CONTAINMENT_TYPE_ID");
+            m_ORIGIN_STOP_DETAIL_INSTANCE_ID = info.GetInt32("m_ORIGIN_STOP_DETAIL_INSTANCE_ID");
+            m_STOP_REFERENCE = (ArmStopReference)info.GetValue("m_STOP_REFERENCE", typeof(ArmStopReference));
+            m_UNITLOAD_DETAILS = new ArmUnitloadDetail[info.GetInt32("m_UNITLOAD_DETAIL_COUNT")];
+            for (int Counter = 0; Counter < m_UNITLOAD_DETAILS.Length; Counter++)
+                m_UNITLOAD_DETAILS[Counter] = (ArmUnitloadDetail)info.GetValue("m_UNITLOAD_DETAIL_" + Counter, typeof(ArmUnitloadDetail));
+            m_UNITLOAD_REFERENCES = new ArmUnitloadReference[info.GetInt32("m_UNITLOAD_REFERENCE_COUNT")];
+            for (int Counter = 0; Counter < m_UNITLOAD_REFERENCES.Length; Counter++)
+                m_UNITLOAD_REFERENCES[Counter] = (ArmUnitloadReference)info.GetValue("m_UNITLOAD_REFERENCE_" + Counter, typeof(ArmUnitloadReference));
+        }
+
         public void GetObjectData(SerializationInfo info, StreamingContext context)
         {
             // The version string is written first under "version" so a reader can tell which field

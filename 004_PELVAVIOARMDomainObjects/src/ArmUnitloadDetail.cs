@@ -587,6 +587,32 @@ namespace PELVAVIO.ARM.DomainObjects
 		#endregion
 		#region ISerializable Members
 
+		/// <summary>
+		/// Reads back what GetObjectData writes, under the same keys; dates written as ticks are
+		/// rebuilt from them.
+		/// </summary>
+		protected ArmUnitloadDetail(SerializationInfo info, StreamingContext context)
+		{
+			string version = info.GetString("version");
+			m_LOAD_ITEM_ID = info.GetInt32("m_LOAD_ITEM_ID");
+			m_UNITLOAD_NUMBER = info.GetString("m_UNITLOAD_NUMBER");
+			m_STOP_DETAIL_REQ_ID = info.GetInt32("m_STOP_DETAIL_REQ_ID");
+			m_PART_NUMBER = info.GetString("m_PART_NUMBER");
+			m_PART_NUMBER_STATUS = info.GetInt32("m_PART_NUMBER_STATUS");
+			m_QUANTITY = info.GetInt32("m_QUANTITY");
+			m_QUANTITY_STATUS = info.GetInt32("m_QUANTITY_STATUS");
+			m_REVISION_DATETIME = info.GetDateTime("m_REVISION_DATETIME");
+			m_SERIAL_NUMBER = info.GetInt32("m_SERIAL_NUMBER");
+			m_CONTAINER_DESC = info.GetString("m_CONTAINER_DESC");
+			m_PART_QUANTITY = info.GetInt32("m_PART_QUANTITY");
+			m_LABEL_PRINTED_DATE = new DateTime(info.GetInt64("m_LABEL_PRINTED_DATE"));
+			m_EXTRACT_DATETIME = info.GetDateTime("m_EXTRACT_DATETIME");
+			m_ORDER_ID = info.GetInt32("m_ORDER_ID");
+			m_UNITLOAD_DETAIL_REFERENCES = new ArmUnitloadDetailReference[info.GetInt32("UNITLOAD_DETAIL_REFERENCE_COUNT")];
+			for (int i = 0; i < m_UNITLOAD_DETAIL_REFERENCES.Length; i++)
+				m_UNITLOAD_DETAIL_REFERENCES[i] = (ArmUnitloadDetailReference)info.GetValue("UNITLOAD_DETAIL_REFERENCE_" + i, typeof(ArmUnitloadDetailReference));
+		}
+
 		public void GetObjectData(SerializationInfo info, StreamingContext context)
 		{
 			// The version string is written first, under the key "version", matching what the
