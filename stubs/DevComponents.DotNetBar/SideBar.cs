@@ -146,70 +146,81 @@ namespace DevComponents.DotNetBar
 		}
 
 		/// <summary>
-		/// Builds the headers of all panels and the buttons of the expanded one again.
+		/// Builds the headers of all panels and the buttons of the expanded one again: headers up
+		/// to the expanded panel dock at the top, the later ones at the bottom, and the buttons
+		/// fill the rest.
 		/// </summary>
 		public void RecalcLayout()
 		{
 			SuspendLayout();
 			Controls.Clear();
 			m_itemArea.Controls.Clear();
-			int headersBelow = 0;
+			m_itemArea.Dock = DockStyle.Fill;
+			Controls.Add(m_itemArea);
+
+			ArrayList headers = new ArrayList();
 			bool below = false;
 			foreach (SideBarPanelItem panel in m_panels)
 			{
 				panel.m_sideBar = this;
-				if (below)
-					headersBelow++;
-				if (panel == m_expanded)
-					below = true;
-			}
-
-			int y = 0;
-			foreach (SideBarPanelItem panel in m_panels)
-			{
 				Button header = new Button();
 				header.Text = panel.Text;
 				header.FlatStyle = FlatStyle.Flat;
-				header.SetBounds(0, y, Width, HeaderHeight);
-				header.Anchor = AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top;
+				header.Height = HeaderHeight;
+				header.Dock = below ? DockStyle.Bottom : DockStyle.Top;
+				// Controls dock from the last added on, so later bottom headers go below earlier ones.
 				header.Click += new EventHandler(OnHeaderClick);
 				header.Tag = panel;
 				panel.m_button = header;
-				Controls.Add(header);
-				y += HeaderHeight;
-
-				if (panel == m_expanded)
-				{
-					int areaHeight = Math.Max(0, Height - y - headersBelow * HeaderHeight);
-					m_itemArea.SetBounds(0, y, Width, areaHeight);
-					int by = 0;
-					foreach (BaseItem item in panel.SubItems)
-					{
-						ButtonItem buttonItem = item as ButtonItem;
-						Button button = new Button();
-						button.Text = item.Text;
-						button.Enabled = item.Enabled;
-						button.FlatStyle = FlatStyle.Flat;
-						button.TextImageRelation = TextImageRelation.ImageAboveText;
-						if (buttonItem != null && Images != null && buttonItem.ImageIndex >= 0 && buttonItem.ImageIndex < Images.Images.Count)
-							button.Image = Images.Images[buttonItem.ImageIndex];
-						button.SetBounds(0, by, Math.Max(0, Width - SystemInformation.VerticalScrollBarWidth), ButtonHeight);
-						button.Tag = item;
-						button.Click += new EventHandler(OnButtonClick);
-						item.m_button = button;
-						m_itemArea.Controls.Add(button);
-						by += ButtonHeight;
-					}
-					Controls.Add(m_itemArea);
-					y += areaHeight;
-				}
+				if (below)
+					headers.Add(header);
 				else
+					headers.Insert(0, header);
+				if (panel == m_expanded)
+					below = true;
+
+				int by = 0;
+				foreach (BaseItem item in panel.SubItems)
 				{
-					foreach (BaseItem item in panel.SubItems)
-						item.m_button = null;
+					item.m_button = null;
+					if (panel != m_expanded)
+						continue;
+					ButtonItem buttonItem = item as ButtonItem;
+					Button button = new Button();
+					button.Text = item.Text;
+					button.Enabled = item.Enabled;
+					button.FlatStyle = FlatStyle.Flat;
+					button.TextImageRelation = TextImageRelation.ImageAboveText;
+					if (buttonItem != null && Images != null && buttonItem.ImageIndex >= 0 && buttonItem.ImageIndex < Images.Images.Count)
+						button.Image = Images.Images[buttonItem.ImageIndex];
+					button.SetBounds(0, by, Math.Max(0, Width - SystemInformation.VerticalScrollBarWidth), ButtonHeight);
+					button.Tag = item;
+					button.Click += new EventHandler(OnButtonClick);
+					item.m_button = button;
+					m_itemArea.Controls.Add(button);
+					by += ButtonHeight;
 				}
 			}
+			foreach (Button header in headers)
+				Controls.Add(header);
 			ResumeLayout();
+		}
+
+		/// <summary>
+		/// Anchored to its parent's bottom, the bar ends at the bottom of the parent's client area
+		/// however the parent was scaled.
+		/// </summary>
+		protected override void OnParentChanged(EventArgs e)
+		{
+			base.OnParentChanged(e);
+			if (Parent != null)
+				Parent.Layout += new LayoutEventHandler(OnParentLayout);
+		}
+
+		private void OnParentLayout(object sender, LayoutEventArgs e)
+		{
+			if ((Anchor & AnchorStyles.Bottom) == AnchorStyles.Bottom && Parent.ClientSize.Height > Top)
+				Height = Parent.ClientSize.Height - Top;
 		}
 
 		protected override void OnResize(EventArgs e)
