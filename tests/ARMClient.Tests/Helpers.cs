@@ -1,0 +1,209 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.Configuration;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using PELVAVIO.ARM.DomainObjects;
+using PELVAVIO.ARMClient.ARMDataObjects;
+using PELVAVIO.ARMClient.Controllers;
+using PELVAVIO.ARMClient.ProxyObjects;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace ARMClient.Tests
+{
+	/// <summary>
+	/// The trip documents that the web service stand-in ships, read as the program reads its
+	/// working files.
+	/// </summary>
+	public static class TestData
+	{
+		public static string Folder
+		{
+			get
+			{
+				DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+				while (!Directory.Exists(Path.Combine(dir.FullName, "stubs/ArmServer/data")))
+					dir = dir.Parent;
+				return Path.Combine(dir.FullName, "stubs/ArmServer/data");
+			}
+		}
+
+		public static ArmTripDoc Trip(int tripId)
+		{
+			return new ARMClientProxy().LoadFromFile(Path.Combine(Folder, "Trip" + tripId + ".xml"));
+		}
+
+		public static ArmDoc Doc(int tripId)
+		{
+			ArmDoc doc = new ArmDoc();
+			doc.Initialize(Trip(tripId));
+			return doc;
+		}
+
+		/// <summary>
+		/// A controller on a stop of a shipped trip, set up as GetARMDoc sets it up.
+		/// </summary>
+		public static ARMController Controller(int tripId, int stopId)
+		{
+			ARMController controller = new ARMController();
+			controller.ARMDoc = Doc(tripId);
+			controller.StopInstanceId = stopId;
+			controller.SetupStopConfiguration();
+			return controller;
+		}
+	}
+
+	/// <summary>
+	/// Each test runs in a new current folder that holds the program's working and archive
+	/// folders, as its App.config names them.
+	/// </summary>
+	public abstract class InWorkFolder : IDisposable
+	{
+		private string m_previous = Environment.CurrentDirectory;
+		protected string m_folder;
+
+		protected InWorkFolder()
+		{
+			m_folder = Path.Combine(Path.GetTempPath(), "armtest-" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(Path.Combine(m_folder, "ARMData/Working"));
+			Directory.CreateDirectory(Path.Combine(m_folder, "ARMData/Archive"));
+			Environment.CurrentDirectory = m_folder;
+		}
+
+		protected string Working(string file)
+		{
+			return Path.Combine(m_folder, "ARMData/Working/" + file);
+		}
+
+		protected string Archive(string file)
+		{
+			return Path.Combine(m_folder, "ARMData/Archive/" + file);
+		}
+
+		public virtual void Dispose()
+		{
+			Environment.CurrentDirectory = m_previous;
+			Directory.Delete(m_folder, true);
+		}
+	}
+
+	/// <summary>
+	/// Changes an app setting for one test; the runner's settings are otherwise read-only.
+	/// </summary>
+	public sealed class Setting : IDisposable
+	{
+		private string m_key;
+		private string m_old;
+
+		public Setting(string key, string value)
+		{
+			NameValueCollection settings = ConfigurationManager.AppSettings;
+			typeof(NameObjectCollectionBase).GetProperty("IsReadOnly", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(settings, false, null);
+			m_key = key;
+			m_old = settings[key];
+			settings[key] = value;
+		}
+
+		public void Dispose()
+		{
+			ConfigurationManager.AppSettings[m_key] = m_old;
+		}
+	}
+
+	/// <summary>
+	/// Answers the modal dialogs that the code under test opens, in order, from a timer that runs
+	/// inside their message loop. Each dialog's caption and message are kept in Shown; a dialog
+	/// with no answer left is cancelled so that no test hangs.
+	/// </summary>
+	public sealed class DialogAnswers : IDisposable
+	{
+		private Queue<Action<Form>> m_answers = new Queue<Action<Form>>();
+		private List<Form> m_seen = new List<Form>();
+		private System.Windows.Forms.Timer m_timer = new System.Windows.Forms.Timer();
+		public List<string> Shown = new List<string>();
+
+		public DialogAnswers()
+		{
+			m_timer.Interval = 20;
+			m_timer.Tick += new EventHandler(OnTick);
+			m_timer.Start();
+		}
+
+		public DialogAnswers Then(Action<Form> answer)
+		{
+			m_answers.Enqueue(answer);
+			return this;
+		}
+
+		public DialogAnswers Click(string buttonName)
+		{
+			return Then(delegate(Form f) { ((Button)Find(f, buttonName)).PerformClick(); });
+		}
+
+		public DialogAnswers Ok()
+		{
+			return Click("btn_OK");
+		}
+
+		public static Control Find(Control parent, string name)
+		{
+			Control[] found = parent.Controls.Find(name, true);
+			return found.Length == 0 ? null : found[0];
+		}
+
+		public static T Field<T>(object owner, string name)
+		{
+			return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
+		}
+
+		private void OnTick(object sender, EventArgs e)
+		{
+			foreach (Form f in Application.OpenForms)
+			{
+				if (!f.Modal || !f.Visible || m_seen.Contains(f))
+					continue;
+				m_seen.Add(f);
+				Control message = Find(f, "lbl_Message");
+				Shown.Add(f.Text + (message == null ? "" : ": " + message.Text));
+				if (m_answers.Count > 0)
+					m_answers.Dequeue()(f);
+				else
+					f.DialogResult = DialogResult.Cancel;
+				return;
+			}
+		}
+
+		public void Dispose()
+		{
+			m_timer.Stop();
+			m_timer.Dispose();
+		}
+	}
+
+	public static class Sta
+	{
+		/// <summary>
+		/// Runs the action on a new STA thread, as the program's main thread is, and passes on
+		/// what it throws.
+		/// </summary>
+		public static void Run(ThreadStart action)
+		{
+			Exception error = null;
+			Thread thread = new Thread(delegate()
+			{
+				try { action(); }
+				catch (Exception e) { error = e; }
+			});
+			thread.SetApartmentState(ApartmentState.STA);
+			thread.Start();
+			thread.Join();
+			if (error != null)
+				throw new Exception("On the UI thread: " + error.Message, error);
+		}
+	}
+}

@@ -1,0 +1,106 @@
+using System;
+using System.IO;
+using PELVAVIO.ARM.DomainObjects;
+using PELVAVIO.ARMClient.ProxyObjects;
+using PELVAVIO.Common.DomainObjects;
+using PELVAVIO.Validation.Validators;
+using Xunit;
+
+namespace ARMClient.Tests
+{
+	/// <summary>
+	/// The libraries 003, 004, 006, 007, 009 and 010.
+	/// </summary>
+	public class LibraryTests
+	{
+		[Fact]
+		public void A_trip_saved_as_xml_reads_back_with_its_stops_requirements_signatures_and_null_fields()
+		{
+			ArmTripDoc doc = TestData.Trip(1001);
+			ArmStopSignature sig = new ArmStopSignature();
+			sig.STOP_DETAIL_INSTANCE_ID = 5001;
+			sig.SIGNATURE_TYPE_ID = 100000;
+			sig.PRINTED_NAME = "Jim Miller";
+			sig.SIGNATURE_IMAGE = new byte[] { 1, 2, 3 };
+			doc.Signatures = new ArmStopSignature[] { sig };
+			string file = Path.GetTempFileName();
+			try
+			{
+				new ARMClientProxy().Save(doc, file);
+				ArmTripDoc read = new ARMClientProxy().LoadFromFile(file);
+
+				Assert.Equal(82, read.BusinessUnitId);
+				Assert.Equal("R82-0415", read.Trip.ROUTE_ID_NUMBER);
+				Assert.Equal(3, read.Stops.Length);
+				Assert.Equal(5, read.Requirements.Length);
+				Assert.Equal("0035512", read.Requirements[0].PART_NUMBER);
+				Assert.Equal(new byte[] { 1, 2, 3 }, read.Signatures[0].SIGNATURE_IMAGE);
+				Assert.True(read.Stops[0].ACTUAL_ARRV_DATETIMEIsNull());
+				Assert.True(read.Trip.CURRENT_STATUSIsNull());
+				Assert.Equal("Y", read.StopUpdateConfigurationList[0].REQUIRE_BOL);
+			}
+			finally
+			{
+				File.Delete(file);
+			}
+		}
+
+		[Fact]
+		public void A_domain_object_survives_the_binary_and_xml_round_trips()
+		{
+			ArmTripDoc doc = TestData.Trip(2001);
+			ArmTripDoc binary = (ArmTripDoc)SerializationUtility.BinaryDeserialize(SerializationUtility.BinarySerialize(doc));
+			Assert.Equal(doc.Trip.ROUTE_MGR1_NAME, binary.Trip.ROUTE_MGR1_NAME);
+			Assert.Equal(doc.Stops[1].SCHED_ARRV_DATETIME, binary.Stops[1].SCHED_ARRV_DATETIME);
+			Assert.Equal(doc.ETAList.Length, binary.ETAList.Length);
+			Assert.True(binary.Stops[1].ACTUAL_ARRV_DATETIMEIsNull());
+
+			ArmStop stop = (ArmStop)SerializationUtility.XmlDeserialize(typeof(ArmStop), SerializationUtility.XmlSerialize(doc.Stops[2]));
+			Assert.Equal("Dock 9 Distribution", stop.ENTITY_NAME);
+			Assert.Equal((short)3, stop.STOP_NUMBER);
+		}
+
+		[Fact]
+		public void Check_validate_throws_a_check_exception_with_its_message()
+		{
+			Check.Validate(true, "not thrown");
+			CheckException e = Assert.Throws<CheckException>(delegate { Check.Validate(false, "Load has no detail items."); });
+			Assert.Equal("Load has no detail items.", e.Message);
+		}
+
+		[Fact]
+		public void The_min_max_and_range_validators_accept_their_bounds_and_refuse_beyond()
+		{
+			MinValidator.Validate(0, 0);
+			MaxValidator.Validate(10, 10);
+			RangeValidator.Validate(1, 1, 10);
+			RangeValidator.Validate(10, 1, 10);
+			Assert.Throws<MinValidationException>(delegate { MinValidator.Validate(-1, 0); });
+			Assert.Throws<MaxValidationException>(delegate { MaxValidator.Validate(11, 10); });
+			Assert.Throws<RangeValidationException>(delegate { RangeValidator.Validate(0, 1, 10); });
+			Assert.Throws<RangeValidationException>(delegate { RangeValidator.Validate(11, 1, 10); });
+		}
+
+		[Fact]
+		public void The_email_and_phone_validators_accept_good_input_and_refuse_bad()
+		{
+			EmailAddressValidator.Validate("dispatch@example.com");
+			PhoneNumberValidator.Validate("(555) 123-4567 x89");
+			Assert.Throws<ValidationException>(delegate { EmailAddressValidator.Validate("dispatch.example.com"); });
+			Assert.Throws<ValidationException>(delegate { PhoneNumberValidator.Validate("555-CALL"); });
+		}
+
+		[Fact]
+		public void Domain_objects_refuse_a_missing_required_field_and_a_string_too_long()
+		{
+			ArmStop stop = TestData.Trip(1001).Stops[0];
+			stop.Validate();
+
+			stop.ENTITY_NAME = new string('x', 31);
+			StringLengthException tooLong = Assert.Throws<StringLengthException>(delegate { stop.Validate(); });
+			Assert.Contains("ENTITY_NAME", tooLong.Message);
+
+			Assert.Throws<NullNotAllowedException>(delegate { new ArmStop().Validate(); });
+		}
+	}
+}
