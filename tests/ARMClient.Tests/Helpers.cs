@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Collections.Specialized;
 using System.Configuration;
 using System.IO;
 using System.Reflection;
@@ -93,7 +92,8 @@ namespace ARMClient.Tests
 	}
 
 	/// <summary>
-	/// Changes an app setting for one test; the runner's settings are otherwise read-only.
+	/// Changes an app setting for one test: the settings are built anew from the configuration
+	/// that Mono's configuration system holds, and that is changed.
 	/// </summary>
 	public sealed class Setting : IDisposable
 	{
@@ -102,16 +102,22 @@ namespace ARMClient.Tests
 
 		public Setting(string key, string value)
 		{
-			NameValueCollection settings = ConfigurationManager.AppSettings;
-			typeof(NameObjectCollectionBase).GetProperty("IsReadOnly", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(settings, false, null);
 			m_key = key;
-			m_old = settings[key];
-			settings[key] = value;
+			m_old = ConfigurationSettings.AppSettings[key];
+			Write(value);
+		}
+
+		private void Write(string value)
+		{
+			const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.Instance;
+			object system = typeof(ConfigurationManager).GetField("configSystem", Private).GetValue(null);
+			Configuration config = (Configuration)system.GetType().GetField("cfg", Private).GetValue(system);
+			config.AppSettings.Settings[m_key].Value = value;
 		}
 
 		public void Dispose()
 		{
-			ConfigurationManager.AppSettings[m_key] = m_old;
+			Write(m_old);
 		}
 	}
 
