@@ -66,6 +66,20 @@ namespace ARMClient.Tests
 		private string m_previous = Environment.CurrentDirectory;
 		protected string m_folder;
 
+		/// <summary>
+		/// Mono's web services client puts the web configuration system in place, which reads the
+		/// settings of the entry program, here the test runner, not of this assembly's config
+		/// file; the client's system is put back after that has happened once.
+		/// </summary>
+		static InWorkFolder()
+		{
+			FieldInfo system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static);
+			ConfigurationSettings.AppSettings.Get("WORKING_DIRECTORY");
+			object client = system.GetValue(null);
+			new ArmWS2().Dispose();
+			system.SetValue(null, client);
+		}
+
 		protected InWorkFolder()
 		{
 			m_folder = Path.Combine(Path.GetTempPath(), "armtest-" + Guid.NewGuid().ToString("N"));
