@@ -86,9 +86,31 @@ namespace ArmServer
 			throw new ApplicationException("Unknown trip " + tripId + ".");
 		}
 
+		/// <summary>
+		/// The trip as the driver works one stop of it: that stop, its orders, the order legs
+		/// that start there with their assignments, the requirements of its orders, its
+		/// references, unit loads, signatures and configuration, and the trip's ETAs.
+		/// </summary>
 		public byte[] GetTripByStopId(int stopId)
 		{
-			return SerializationUtility.BinarySerialize(TripOfStop(stopId));
+			ArmTripDoc trip = TripOfStop(stopId);
+			ArmTripDoc doc = new ArmTripDoc();
+			doc.BusinessUnitId = trip.BusinessUnitId;
+			doc.Trip = trip.Trip;
+			doc.Stops = new ArmStop[] { StopOf(trip, stopId) };
+			doc.Orders = Array.FindAll(trip.Orders, delegate(ArmOrder o) { return o.STOP_DETAIL_INSTANCE_ID == stopId; });
+			List<int> orderIds = new List<int>();
+			foreach (ArmOrder order in doc.Orders)
+				orderIds.Add(order.ORDER_ID);
+			doc.OrderLegs = Array.FindAll(trip.OrderLegs, delegate(ArmOrderLeg l) { return l.ORIGIN_STOP_DETAIL_INSTANCE_ID == stopId; });
+			doc.OrderAssignments = Array.FindAll(trip.OrderAssignments, delegate(ArmOrderAssignment a) { return orderIds.Contains(a.ORDER_ID); });
+			doc.Requirements = Array.FindAll(trip.Requirements, delegate(ArmRequirement r) { return orderIds.Contains(r.ORDER_ID); });
+			doc.StopReferences = Array.FindAll(trip.StopReferences, delegate(ArmStopReference r) { return r.STOP_DETAIL_INSTANCE_ID == stopId; });
+			doc.Unitloads = Array.FindAll(trip.Unitloads, delegate(ArmUnitload u) { return u.ORIGIN_STOP_DETAIL_INSTANCE_ID == stopId; });
+			doc.Signatures = Array.FindAll(trip.Signatures, delegate(ArmStopSignature g) { return g.STOP_DETAIL_INSTANCE_ID == stopId; });
+			doc.StopUpdateConfigurationList = Array.FindAll(trip.StopUpdateConfigurationList, delegate(ArmStopUpdateConfiguration c) { return c.STOP_DETAIL_INSTANCE_ID == stopId; });
+			doc.ETAList = trip.ETAList;
+			return SerializationUtility.BinarySerialize(doc);
 		}
 
 		public void ArriveStop(int stopId, long arrivalTicks)

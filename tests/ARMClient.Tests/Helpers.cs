@@ -45,12 +45,16 @@ namespace ARMClient.Tests
 		}
 
 		/// <summary>
-		/// A controller on a stop of a shipped trip, set up as GetARMDoc sets it up.
+		/// A controller on a stop of a shipped trip, set up as GetARMDoc sets it up; like the
+		/// trip that the web service hands out for a stop, it holds only that stop.
 		/// </summary>
 		public static ARMController Controller(int tripId, int stopId)
 		{
 			ARMController controller = new ARMController();
-			controller.ARMDoc = Doc(tripId);
+			ArmTripDoc trip = Trip(tripId);
+			trip.Stops = Array.FindAll(trip.Stops, s => s.STOP_DETAIL_INSTANCE_ID == stopId);
+			controller.ARMDoc = new ArmDoc();
+			controller.ARMDoc.Initialize(trip);
 			controller.StopInstanceId = stopId;
 			controller.SetupStopConfiguration();
 			return controller;

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Web.Services.Protocols;
 using PELVAVIO.ARM.DomainObjects;
 using PELVAVIO.ARMClient.Controllers;
@@ -28,8 +29,11 @@ namespace ARMClient.Tests
 
 			ArmTripDoc trip = m_proxy.LoadByStopId(6001);
 			Assert.Equal(17, trip.BusinessUnitId);
-			Assert.Equal(3, trip.Stops.Length);
-			Assert.Equal("1700", m_proxy.LoadByTripId(2001).Trip.COST_CENTER_CODE);
+			Assert.Equal(6001, trip.Stops.Single().STOP_DETAIL_INSTANCE_ID);
+			Assert.Equal(new[] { "611200", "611305" }, trip.Requirements.Select(r => r.PART_NUMBER).ToArray());
+			Assert.Equal(200101, trip.OrderLegs.Single().ORDER_LEG_ID);
+			Assert.Equal(2, trip.ETAList.Length);
+			Assert.Equal(3, m_proxy.LoadByTripId(2001).Stops.Length);
 		}
 
 		[Fact]
