@@ -250,6 +250,9 @@ namespace ARMClient.Tests
 				Assert.StartsWith("Current IP Address: Current IP Address: ", answers.Shown[2]);
 				Assert.Equal("Exit: Are you sure you want to exit?", answers.Shown[4]);
 			});
+			// Mono posts the quit of Application.Exit to the first UI thread, the runner's; it is
+			// taken here so that it ends no later test's dialog.
+			Application.DoEvents();
 		}
 
 		[Fact]
@@ -295,7 +298,7 @@ namespace ARMClient.Tests
 				Assert.Equal(5001, controller.StopInstanceId);
 				answers.Ok();
 				arm.ShowItem("Arrival");
-				answers.Then(delegate(Form f) { DialogAnswers.Find(f, "txt_Number").Text = "BOL-900"; DialogAnswers.Find(f, "txt_Weight").Text = "850"; ((Button)DialogAnswers.Find(f, "btn_Add")).PerformClick(); ((Button)DialogAnswers.Find(f, "btn_OK")).PerformClick(); });
+				answers.Then(delegate(Form f) { ((ListView)DialogAnswers.Find(f, "lv_OrderLegs")).Items[0].Selected = true; DialogAnswers.Find(f, "txt_Number").Text = "BOL-900"; DialogAnswers.Find(f, "txt_Weight").Text = "850"; ((Button)DialogAnswers.Find(f, "btn_Add")).PerformClick(); ((Button)DialogAnswers.Find(f, "btn_OK")).PerformClick(); });
 				arm.ShowItem("References");
 
 				arm.ShowItem("Requirements");

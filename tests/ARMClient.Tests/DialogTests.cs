@@ -68,7 +68,7 @@ namespace ARMClient.Tests
 		{
 			ARMController noteStop = TestData.Controller(1001, 5002);
 			using (References references = new References())
-			using (DialogAnswers answers = new DialogAnswers().Then(Then(Type("txt_Number", "DN-5521"), Type("txt_Weight", "310.5"), ClickOn("btn_Add"), ClickOn("btn_OK"))))
+			using (DialogAnswers answers = new DialogAnswers().Then(Then(f => ((ListView)DialogAnswers.Find(f, "lv_OrderLegs")).Items[0].Selected = true, Type("txt_Number", "DN-5521"), Type("txt_Weight", "310.5"), ClickOn("btn_Add"), ClickOn("btn_OK"))))
 			{
 				references.ARMController = noteStop;
 				references.ShowDialog();

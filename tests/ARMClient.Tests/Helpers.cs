@@ -202,8 +202,12 @@ namespace ARMClient.Tests
 			}
 		}
 
+		/// <summary>
+		/// A tick already queued may still arrive after this; the handler is taken off first.
+		/// </summary>
 		public void Dispose()
 		{
+			m_timer.Tick -= new EventHandler(OnTick);
 			m_timer.Stop();
 			m_timer.Dispose();
 		}
