@@ -190,14 +190,7 @@ namespace ARMClient.Tests
 			{
 				Load(arm, controller, 1001, 5001);
 				ArmDoc doc = controller.ARMDoc;
-				Load load = new Load(5001, 401, 900, doc.StopReferenceManager.AddStopReference((int)ArmReferenceType.BOL, "B-1", 5001, 100101, 1, 10), PELVAVIO.ARMClient.ARMDataObjects.Load.ContainmentType.Pallet);
-				ScanItem item = new ScanItem(5001, doc.OrderManager.GetRequirement(10011, "104455"), 24, PELVAVIO.ARMClient.ARMDataObjects.Load.ContainmentType.Pallet);
-				item.AddMember(1, "S1");
-				item.AddMember(2, "TOTE");
-				item.AddMember(3, "1");
-				load.AddItem(item);
-				load.UnitloadNumber = "5001001";
-				doc.UnitloadManager.BuildUnitload(load);
+				TestData.UnitLoad5001(doc);
 
 				arm.ShowItem("UnitLoads");
 				UnitLoads panel = Part<UnitLoads>(arm, "ucUnitLoads");

@@ -141,16 +141,7 @@ namespace ARMClient.Tests
 		public void The_unit_loads_panel_groups_by_order_leg_and_lists_the_selected_loads_details()
 		{
 			ARMController controller = TestData.Controller(1001, 5001);
-			ArmDoc doc = controller.ARMDoc;
-			ArmStopReference bol = doc.StopReferenceManager.AddStopReference((int)ArmReferenceType.BOL, "B-1", 5001, 100101, 2, 100);
-			Load load = new Load(5001, 401, 900, bol, Load.ContainmentType.Pallet);
-			ScanItem item = new ScanItem(5001, doc.OrderManager.GetRequirement(10011, "104455"), 24, Load.ContainmentType.Pallet);
-			item.AddMember(1, "SN1");
-			item.AddMember(2, "TOTE-24");
-			item.AddMember(3, "2");
-			load.AddItem(item);
-			load.UnitloadNumber = "5001001";
-			doc.UnitloadManager.BuildUnitload(load);
+			TestData.UnitLoad5001(controller.ARMDoc);
 
 			UnitLoads panel = new UnitLoads();
 			panel.ARMController = controller;

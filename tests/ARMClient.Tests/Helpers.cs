@@ -45,6 +45,23 @@ namespace ARMClient.Tests
 		}
 
 		/// <summary>
+		/// Unit load 5001001 of 24 parts 104455 under BOL B-1 at stop 5001 of trip 1001, with
+		/// serial number SN1, container TOTE-24 and container quantity 2.
+		/// </summary>
+		public static void UnitLoad5001(ArmDoc doc)
+		{
+			ArmStopReference bol = doc.StopReferenceManager.AddStopReference((int)ArmReferenceType.BOL, "B-1", 5001, 100101, 2, 100);
+			Load load = new Load(5001, 401, 900, bol, Load.ContainmentType.Pallet);
+			ScanItem item = new ScanItem(5001, doc.OrderManager.GetRequirement(10011, "104455"), 24, Load.ContainmentType.Pallet);
+			item.AddMember(1, "SN1");
+			item.AddMember(2, "TOTE-24");
+			item.AddMember(3, "2");
+			load.AddItem(item);
+			load.UnitloadNumber = "5001001";
+			doc.UnitloadManager.BuildUnitload(load);
+		}
+
+		/// <summary>
 		/// A controller on a stop of a shipped trip, set up as GetARMDoc sets it up; like the
 		/// trip that the web service hands out for a stop, it holds only that stop.
 		/// </summary>
