@@ -179,7 +179,6 @@ namespace DevComponents.DotNetBar
 				if (panel == m_expanded)
 					below = true;
 
-				int by = 0;
 				foreach (BaseItem item in panel.SubItems)
 				{
 					item.m_button = null;
@@ -193,12 +192,15 @@ namespace DevComponents.DotNetBar
 					button.TextImageRelation = TextImageRelation.ImageAboveText;
 					if (buttonItem != null && Images != null && buttonItem.ImageIndex >= 0 && buttonItem.ImageIndex < Images.Images.Count)
 						button.Image = Images.Images[buttonItem.ImageIndex];
-					button.SetBounds(0, by, Math.Max(0, Width - SystemInformation.VerticalScrollBarWidth), ButtonHeight);
+					button.Height = ButtonHeight;
+					button.Dock = DockStyle.Top;
 					button.Tag = item;
 					button.Click += new EventHandler(OnButtonClick);
 					item.m_button = button;
+					// Top-docked controls stack from the end of the collection: each new button goes to its
+					// front, below the earlier ones.
 					m_itemArea.Controls.Add(button);
-					by += ButtonHeight;
+					m_itemArea.Controls.SetChildIndex(button, 0);
 				}
 			}
 			foreach (Button header in headers)
@@ -221,12 +223,6 @@ namespace DevComponents.DotNetBar
 		{
 			if ((Anchor & AnchorStyles.Bottom) == AnchorStyles.Bottom && Parent.ClientSize.Height > Top)
 				Height = Parent.ClientSize.Height - Top;
-		}
-
-		protected override void OnResize(EventArgs e)
-		{
-			base.OnResize(e);
-			RecalcLayout();
 		}
 
 		private void OnHeaderClick(object sender, EventArgs e)
