@@ -49,7 +49,7 @@ namespace ARMClient.Tests
 
 		private static Action<Form> Tag(string tag)
 		{
-			return delegate(Form f) { DialogAnswers.Find(f, "txt_StopTag").Text = tag; ((Button)DialogAnswers.Find(f, "btn_OK")).PerformClick(); };
+			return DialogAnswers.Steps(DialogAnswers.Type("txt_StopTag", tag), DialogAnswers.Press("btn_OK"));
 		}
 
 		/// <summary>
@@ -129,7 +129,7 @@ namespace ARMClient.Tests
 			Run(Cancel, delegate(ARM arm, ARMController controller, DialogAnswers answers)
 			{
 				Load(arm, controller, 1001, 5001);
-				answers.Then(delegate(Form f) { DialogAnswers.Find(f, "txt_DriverName").Text = "Ana Ruiz"; ((Button)DialogAnswers.Find(f, "btn_OK")).PerformClick(); });
+				answers.Then(DialogAnswers.Steps(DialogAnswers.Type("txt_DriverName", "Ana Ruiz"), DialogAnswers.Press("btn_OK")));
 				arm.ShowItem("Driver");
 				Assert.Equal("Ana Ruiz", controller.ARMDoc.RouteManager.GetTrip().ROUTE_MGR1_NAME);
 				Assert.Equal("Ana Ruiz", new ARMClientProxy().LoadFromFile(Working("5001.xml")).Trip.ROUTE_MGR1_NAME);
@@ -143,7 +143,7 @@ namespace ARMClient.Tests
 			{
 				Load(arm, controller, 1001, 5002);
 				DateTime arrival = new DateTime(2026, 12, 14, 9, 2, 0);
-				answers.Then(delegate(Form f) { ((DateTimePicker)DialogAnswers.Find(f, "dtp_Actual")).Value = arrival; ((Button)DialogAnswers.Find(f, "btn_OK")).PerformClick(); });
+				answers.Then(DialogAnswers.Steps(f => ((DateTimePicker)DialogAnswers.Find(f, "dtp_Actual")).Value = arrival, DialogAnswers.Press("btn_OK")));
 				arm.ShowItem("Arrival");
 				Assert.Equal(arrival, controller.ARMDoc.RouteManager.GetStop(5002).ACTUAL_ARRV_DATETIME);
 				Assert.Equal(arrival, new ARMClientProxy().GetStopSummary(5002).ACTUAL_ARRV_DATETIME);
@@ -291,7 +291,8 @@ namespace ARMClient.Tests
 				Assert.Equal(5001, controller.StopInstanceId);
 				answers.Ok();
 				arm.ShowItem("Arrival");
-				answers.Then(delegate(Form f) { ((ListView)DialogAnswers.Find(f, "lv_OrderLegs")).Items[0].Selected = true; DialogAnswers.Find(f, "txt_Number").Text = "BOL-900"; DialogAnswers.Find(f, "txt_Weight").Text = "850"; ((Button)DialogAnswers.Find(f, "btn_Add")).PerformClick(); ((Button)DialogAnswers.Find(f, "btn_OK")).PerformClick(); });
+				answers.Then(DialogAnswers.Steps(f => ((ListView)DialogAnswers.Find(f, "lv_OrderLegs")).Items[0].Selected = true,
+					DialogAnswers.Type("txt_Number", "BOL-900"), DialogAnswers.Type("txt_Weight", "850"), DialogAnswers.Press("btn_Add"), DialogAnswers.Press("btn_OK")));
 				arm.ShowItem("References");
 
 				arm.ShowItem("Requirements");

@@ -15,21 +15,6 @@ namespace ARMClient.Tests
 	/// </summary>
 	public class DialogTests : InWorkFolder
 	{
-		private static Action<Form> Type(string field, string text)
-		{
-			return delegate(Form f) { DialogAnswers.Find(f, field).Text = text; };
-		}
-
-		private static Action<Form> Then(params Action<Form>[] steps)
-		{
-			return delegate(Form f) { foreach (Action<Form> step in steps) step(f); };
-		}
-
-		private static Action<Form> ClickOn(string button)
-		{
-			return delegate(Form f) { ((Button)DialogAnswers.Find(f, button)).PerformClick(); };
-		}
-
 		[Fact]
 		public void Driver_info_and_arrival_departure_give_back_what_was_set_and_typed()
 		{
@@ -40,7 +25,7 @@ namespace ARMClient.Tests
 				data.TrailerNumber = "TR-8841";
 				data.PowerUnitNumber = "PU-311";
 				driverInfo.SetData(data);
-				using (new DialogAnswers().Then(Then(Type("txt_TrailerNumber", "TR-9000"), ClickOn("btn_OK"))))
+				using (new DialogAnswers().Then(DialogAnswers.Steps(DialogAnswers.Type("txt_TrailerNumber", "TR-9000"), DialogAnswers.Press("btn_OK"))))
 					Assert.Equal(DialogResult.OK, driverInfo.ShowDialog());
 				DriverInfo.DriverInfoData typed = driverInfo.GetData();
 				Assert.Equal(new[] { "Jim Miller", "TR-9000", "PU-311" }, new[] { typed.DriverName, typed.TrailerNumber, typed.PowerUnitNumber });
@@ -56,7 +41,7 @@ namespace ARMClient.Tests
 				Assert.Equal("Departure Info", departure.Text);
 				Assert.Equal("12/14/2026 07:45", DialogAnswers.Find(departure, "lbl_ScheduledValue").Text);
 				DateTime actual = new DateTime(2026, 12, 14, 8, 10, 0);
-				using (new DialogAnswers().Then(Then(f => ((DateTimePicker)DialogAnswers.Find(f, "dtp_Actual")).Value = actual, ClickOn("btn_OK"))))
+				using (new DialogAnswers().Then(DialogAnswers.Steps(f => ((DateTimePicker)DialogAnswers.Find(f, "dtp_Actual")).Value = actual, DialogAnswers.Press("btn_OK"))))
 					Assert.Equal(DialogResult.OK, departure.ShowDialog());
 				Assert.Equal(actual, departure.GetData().ActualDateTime);
 				Assert.Equal(ArrivalDeparture.ArrivalDepartureType.Departure, departure.GetData().adType);
@@ -68,7 +53,7 @@ namespace ARMClient.Tests
 		{
 			ARMController noteStop = TestData.Controller(1001, 5002);
 			using (References references = new References())
-			using (DialogAnswers answers = new DialogAnswers().Then(Then(f => ((ListView)DialogAnswers.Find(f, "lv_OrderLegs")).Items[0].Selected = true, Type("txt_Number", "DN-5521"), Type("txt_Weight", "310.5"), ClickOn("btn_Add"), ClickOn("btn_OK"))))
+			using (DialogAnswers answers = new DialogAnswers().Then(DialogAnswers.Steps(f => ((ListView)DialogAnswers.Find(f, "lv_OrderLegs")).Items[0].Selected = true, DialogAnswers.Type("txt_Number", "DN-5521"), DialogAnswers.Type("txt_Weight", "310.5"), DialogAnswers.Press("btn_Add"), DialogAnswers.Press("btn_OK"))))
 			{
 				references.ARMController = noteStop;
 				references.ShowDialog();
@@ -119,11 +104,11 @@ namespace ARMClient.Tests
 			ARMController controller = TestData.Controller(1001, 5001);
 			DateTime eta = new DateTime(2026, 12, 14, 11, 30, 0);
 			using (ETA dialog = new ETA())
-			using (new DialogAnswers().Then(Then(
+			using (new DialogAnswers().Then(DialogAnswers.Steps(
 				f => ((ListView)DialogAnswers.Find(f, "lv_Stops")).Items[1].Selected = true,
 				f => ((DateTimePicker)DialogAnswers.Find(f, "dtp_ETA")).Value = eta,
-				Type("txt_ReasonCode", "12"), Type("txt_City", "Toledo"), Type("txt_State", "OH"),
-				ClickOn("btn_Set"), ClickOn("btn_OK"))))
+				DialogAnswers.Type("txt_ReasonCode", "12"), DialogAnswers.Type("txt_City", "Toledo"), DialogAnswers.Type("txt_State", "OH"),
+				DialogAnswers.Press("btn_Set"), DialogAnswers.Press("btn_OK"))))
 			{
 				dialog.ARMController = controller;
 				Assert.Equal(DialogResult.OK, dialog.ShowDialog());

@@ -183,7 +183,22 @@ namespace ARMClient.Tests
 
 		public DialogAnswers Click(string buttonName)
 		{
-			return Then(delegate(Form f) { ((Button)Find(f, buttonName)).PerformClick(); });
+			return Then(Press(buttonName));
+		}
+
+		public static Action<Form> Press(string buttonName)
+		{
+			return delegate(Form f) { ((Button)Find(f, buttonName)).PerformClick(); };
+		}
+
+		public static Action<Form> Type(string field, string text)
+		{
+			return delegate(Form f) { Find(f, field).Text = text; };
+		}
+
+		public static Action<Form> Steps(params Action<Form>[] steps)
+		{
+			return delegate(Form f) { foreach (Action<Form> step in steps) step(f); };
 		}
 
 		public DialogAnswers Ok()
