@@ -177,7 +177,8 @@ namespace ARMClient.Tests
 				Assert.True(panel.Visible);
 
 				((Button)DialogAnswers.Find(panel, "btn_ULDone")).PerformClick();
-				Assert.Single(controller.ARMDoc.UnitloadManager.GetUnitloadsForStop(5001));
+				ArmUnitloadDetail detail = controller.ARMDoc.UnitloadManager.GetUnitloadsForStop(5001).Single().UNITLOAD_DETAILS.Single();
+				Assert.Equal(":TOTE-24:1", string.Join(":", detail.UNITLOAD_DETAIL_REFERENCES.Select(r => r.REFERENCE_NUMBER)));
 				arm.OnScanComplete(null, new ScanEventArgs { BarCode = "CUnitLoads", BarCodeType = "C", BarCodeData = "UnitLoads" });
 				Assert.True(Part<UnitLoads>(arm, "ucUnitLoads").Visible);
 			});
@@ -286,6 +287,7 @@ namespace ARMClient.Tests
 		[Fact]
 		public void A_stop_downloaded_recorded_and_finished_is_held_by_the_server_and_archived()
 		{
+			File.WriteAllText(Archive("5001.xml"), "older copy");
 			Run(delegate(DialogAnswers a) { a.Then(Tag("5001")).Ok(); }, delegate(ARM arm, ARMController controller, DialogAnswers answers)
 			{
 				Assert.Equal(5001, controller.StopInstanceId);
@@ -323,7 +325,7 @@ namespace ARMClient.Tests
 				Assert.False(Part<RouteSummary>(arm, "ucRouteSummary").Visible);
 			});
 			Assert.False(File.Exists(Working("5001.xml")));
-			Assert.True(File.Exists(Archive("5001.xml")));
+			Assert.True(new FileInfo(Archive("5001.xml")).Length > 1000);
 			ArmTripDoc held = new ARMClientProxy().LoadByStopId(5001);
 			Assert.Equal("BOL-900", held.Unitloads.Single().STOP_REFERENCE.REFERENCE_NUMBER);
 			Assert.Equal(36, held.Requirements.Single(r => r.PART_NUMBER == "207781").ACTUAL_PART_QTY);

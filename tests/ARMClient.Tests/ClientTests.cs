@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -14,7 +13,7 @@ using Xunit;
 namespace ARMClient.Tests
 {
 	/// <summary>
-	/// 001: the controller's configuration, status check and working files, the Variances and
+	/// 001: the controller's configuration and status check, the Variances and
 	/// Unit Loads panels, and the scanner.
 	/// </summary>
 	public class ClientTests : InWorkFolder
@@ -91,27 +90,6 @@ namespace ARMClient.Tests
 
 			using (new Setting("VALIDATE_STOP_STATUS", "false"))
 				Assert.True(new ARMController().ValidateStopStatus(s));
-		}
-
-		[Fact]
-		public void The_working_file_is_saved_found_reloaded_and_archived()
-		{
-			ARMController controller = TestData.Controller(1001, 5002);
-			Assert.False(controller.WorkingStopExists(5002));
-			controller.ARMDoc.RouteManager.GetTrip().ROUTE_MGR1_NAME = "Ana Ruiz";
-			controller.SaveARMData();
-			Assert.True(controller.WorkingStopExists(5002));
-
-			ARMController resumed = new ARMController();
-			resumed.LoadExistingTripByStopId(5002);
-			Assert.Equal(5002, resumed.StopInstanceId);
-			Assert.Equal("Ana Ruiz", resumed.ARMDoc.RouteManager.GetTrip().ROUTE_MGR1_NAME);
-			Assert.Equal("Delivery Notes", resumed.ARMConfig.ReferencesLabel);
-
-			File.WriteAllText(Archive("5002.xml"), "older copy");
-			resumed.ArchiveFile("5002.xml");
-			Assert.False(File.Exists(Working("5002.xml")));
-			Assert.True(new FileInfo(Archive("5002.xml")).Length > 1000);
 		}
 
 		[Fact]

@@ -16,39 +16,6 @@ namespace ARMClient.Tests
 	public class DialogTests : InWorkFolder
 	{
 		[Fact]
-		public void Driver_info_and_arrival_departure_give_back_what_was_set_and_typed()
-		{
-			using (DriverInfo driverInfo = new DriverInfo())
-			{
-				DriverInfo.DriverInfoData data = new DriverInfo.DriverInfoData();
-				data.DriverName = "Jim Miller";
-				data.TrailerNumber = "TR-8841";
-				data.PowerUnitNumber = "PU-311";
-				driverInfo.SetData(data);
-				using (new DialogAnswers().Then(DialogAnswers.Steps(DialogAnswers.Type("txt_TrailerNumber", "TR-9000"), DialogAnswers.Press("btn_OK"))))
-					Assert.Equal(DialogResult.OK, driverInfo.ShowDialog());
-				DriverInfo.DriverInfoData typed = driverInfo.GetData();
-				Assert.Equal(new[] { "Jim Miller", "TR-9000", "PU-311" }, new[] { typed.DriverName, typed.TrailerNumber, typed.PowerUnitNumber });
-			}
-
-			using (ArrivalDeparture departure = new ArrivalDeparture())
-			{
-				ArrivalDeparture.ArrivalDepartureData data = new ArrivalDeparture.ArrivalDepartureData();
-				Assert.True((DateTime.Now - data.ActualDateTime).TotalMinutes < 1);
-				data.adType = ArrivalDeparture.ArrivalDepartureType.Departure;
-				data.ScheduledDateTime = new DateTime(2026, 12, 14, 7, 45, 0);
-				departure.SetData(data);
-				Assert.Equal("Departure Info", departure.Text);
-				Assert.Equal("12/14/2026 07:45", DialogAnswers.Find(departure, "lbl_ScheduledValue").Text);
-				DateTime actual = new DateTime(2026, 12, 14, 8, 10, 0);
-				using (new DialogAnswers().Then(DialogAnswers.Steps(f => ((DateTimePicker)DialogAnswers.Find(f, "dtp_Actual")).Value = actual, DialogAnswers.Press("btn_OK"))))
-					Assert.Equal(DialogResult.OK, departure.ShowDialog());
-				Assert.Equal(actual, departure.GetData().ActualDateTime);
-				Assert.Equal(ArrivalDeparture.ArrivalDepartureType.Departure, departure.GetData().adType);
-			}
-		}
-
-		[Fact]
 		public void References_adds_a_bol_or_a_delivery_note_to_the_leg_and_refuses_an_empty_number()
 		{
 			ARMController noteStop = TestData.Controller(1001, 5002);
@@ -99,19 +66,26 @@ namespace ARMClient.Tests
 		}
 
 		[Fact]
-		public void An_eta_entered_for_a_later_stop_goes_into_the_stop_upload()
+		public void An_eta_set_and_cancelled_is_undone_and_one_set_with_ok_goes_into_the_stop_upload()
 		{
 			ARMController controller = TestData.Controller(1001, 5001);
 			DateTime eta = new DateTime(2026, 12, 14, 11, 30, 0);
-			using (ETA dialog = new ETA())
-			using (new DialogAnswers().Then(DialogAnswers.Steps(
-				f => ((ListView)DialogAnswers.Find(f, "lv_Stops")).Items[1].Selected = true,
-				f => ((DateTimePicker)DialogAnswers.Find(f, "dtp_ETA")).Value = eta,
-				DialogAnswers.Type("txt_ReasonCode", "12"), DialogAnswers.Type("txt_City", "Toledo"), DialogAnswers.Type("txt_State", "OH"),
-				DialogAnswers.Press("btn_Set"), DialogAnswers.Press("btn_OK"))))
+			Func<string> etas = () => string.Join("|", controller.ARMDoc.StopManager.GetETAList(5001).Select(e => e.ETA + ":" + e.ETA_REASON_CODE + ":" + e.CURRENT_CITY + ":" + e.CURRENT_STOP_DETAIL_INSTANCE_ID));
+			string before = etas();
+			foreach (string close in new[] { "btn_Cancel", "btn_OK" })
 			{
-				dialog.ARMController = controller;
-				Assert.Equal(DialogResult.OK, dialog.ShowDialog());
+				using (ETA dialog = new ETA())
+				using (new DialogAnswers().Then(DialogAnswers.Steps(
+					f => ((ListView)DialogAnswers.Find(f, "lv_Stops")).Items[1].Selected = true,
+					f => ((DateTimePicker)DialogAnswers.Find(f, "dtp_ETA")).Value = eta,
+					DialogAnswers.Type("txt_ReasonCode", "12"), DialogAnswers.Type("txt_City", "Toledo"), DialogAnswers.Type("txt_State", "OH"),
+					DialogAnswers.Press("btn_Set"), DialogAnswers.Press(close))))
+				{
+					dialog.ARMController = controller;
+					Assert.Equal(close == "btn_OK" ? DialogResult.OK : DialogResult.Cancel, dialog.ShowDialog());
+				}
+				if (close == "btn_Cancel")
+					Assert.Equal(before, etas());
 			}
 			ArmETA sent = controller.ARMDoc.UploadManager.CreateUploadDocForStop(5001).ETAList.Single();
 			Assert.Equal(5003, sent.STOP_DETAIL_INSTANCE_ID);

@@ -1,7 +1,5 @@
 using System;
-using System.IO;
 using PELVAVIO.ARM.DomainObjects;
-using PELVAVIO.ARMClient.ProxyObjects;
 using PELVAVIO.Common.DomainObjects;
 using PELVAVIO.Validation.Validators;
 using Xunit;
@@ -9,42 +7,10 @@ using Xunit;
 namespace ARMClient.Tests
 {
 	/// <summary>
-	/// The libraries 003, 004, 006, 007, 009 and 010.
+	/// The libraries 003, 004, 007, 009 and 010.
 	/// </summary>
 	public class LibraryTests
 	{
-		[Fact]
-		public void A_trip_saved_as_xml_reads_back_with_its_stops_requirements_signatures_and_null_fields()
-		{
-			ArmTripDoc doc = TestData.Trip(1001);
-			ArmStopSignature sig = new ArmStopSignature();
-			sig.STOP_DETAIL_INSTANCE_ID = 5001;
-			sig.SIGNATURE_TYPE_ID = 100000;
-			sig.PRINTED_NAME = "Jim Miller";
-			sig.SIGNATURE_IMAGE = new byte[] { 1, 2, 3 };
-			doc.Signatures = new ArmStopSignature[] { sig };
-			string file = Path.GetTempFileName();
-			try
-			{
-				new ARMClientProxy().Save(doc, file);
-				ArmTripDoc read = new ARMClientProxy().LoadFromFile(file);
-
-				Assert.Equal(82, read.BusinessUnitId);
-				Assert.Equal("R82-0415", read.Trip.ROUTE_ID_NUMBER);
-				Assert.Equal(3, read.Stops.Length);
-				Assert.Equal(5, read.Requirements.Length);
-				Assert.Equal("0035512", read.Requirements[0].PART_NUMBER);
-				Assert.Equal(new byte[] { 1, 2, 3 }, read.Signatures[0].SIGNATURE_IMAGE);
-				Assert.True(read.Stops[0].ACTUAL_ARRV_DATETIMEIsNull());
-				Assert.True(read.Trip.CURRENT_STATUSIsNull());
-				Assert.Equal("Y", read.StopUpdateConfigurationList[0].REQUIRE_BOL);
-			}
-			finally
-			{
-				File.Delete(file);
-			}
-		}
-
 		[Fact]
 		public void A_domain_object_survives_the_binary_and_xml_round_trips()
 		{

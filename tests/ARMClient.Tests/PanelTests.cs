@@ -37,39 +37,6 @@ namespace ARMClient.Tests
 		}
 
 		[Fact]
-		public void A_destination_two_parts_and_ul_done_make_one_unit_load_shown_on_the_unit_loads_screen()
-		{
-			ARMController controller = WithBol(1001, 5001, 100101);
-			Requirements panel = Panel(controller);
-			panel.DestinationScanned("PLANT2");
-			panel.PartScanned("104455");
-			Assert.Equal("24", DialogAnswers.Find(panel, "txt_Quantity").Text);
-			DialogAnswers.Find(panel, "txt_Serial").Text = "S1";
-			panel.AddScan();
-			panel.PartScanned("0035512");
-			DialogAnswers.Find(panel, "txt_Quantity").Text = "10";
-			panel.AddScan();
-			Assert.Equal(2, panel.m_CurrentLoad.Items.Length);
-
-			panel.UnitloadDone();
-
-			ArmUnitload ul = controller.ARMDoc.UnitloadManager.GetUnitloadsForStop(5001).Single();
-			Assert.Equal(new[] { "104455:24:S1:TOTE-24:1", "0035512:10::TOTE-12:1" }, ul.UNITLOAD_DETAILS.Select(d =>
-				d.PART_NUMBER + ":" + d.QUANTITY + ":" + string.Join(":", d.UNITLOAD_DETAIL_REFERENCES.Select(r => r.REFERENCE_NUMBER))).ToArray());
-			Assert.Equal(24, controller.ARMDoc.OrderManager.GetRequirement(10011, "104455").ACTUAL_PART_QTY);
-			Assert.Equal(10, controller.ARMDoc.OrderManager.GetRequirement(10011, "0035512").ACTUAL_PART_QTY);
-			Assert.Empty(panel.m_CurrentLoad.Items);
-			Assert.True(controller.WorkingStopExists(5001));
-			ListView list = DialogAnswers.Field<ListView>(panel, "listView_Requirements");
-			Assert.Equal("24", list.Items.Cast<ListViewItem>().Single(i => i.SubItems[1].Text == "104455").SubItems[3].Text);
-
-			UnitLoads unitLoads = new UnitLoads();
-			unitLoads.ARMController = controller;
-			unitLoads.RefreshControls();
-			Assert.Equal("Unit Load 1", DialogAnswers.Field<TreeView>(unitLoads, "tree_UnitLoads").Nodes[0].Nodes.Cast<TreeNode>().Single().Text);
-		}
-
-		[Fact]
 		public void Clr_ul_drops_the_scans_and_leaves_the_data_unchanged()
 		{
 			ARMController controller = WithBol(1001, 5001, 100101);

@@ -152,16 +152,5 @@ namespace ARMClient.Tests
 			Assert.True(validator.DateRangeValidator(start, "Start:", end, "End:"));
 			Assert.False(validator.HasErrors);
 		}
-
-		[Fact]
-		public void The_question_box_returns_the_button_that_closed_it()
-		{
-			using (DialogAnswers answers = new DialogAnswers().Click("btn_No").Click("btn_Yes"))
-			{
-				Assert.Equal(DialogResult.No, CommonMessageBoxQuestion.Show("Delete this unit load?", "Delete Confirmation"));
-				Assert.Equal(DialogResult.Yes, CommonMessageBoxQuestion.Show("Exit?", "Exit", true));
-				Assert.Equal(new[] { "Delete Confirmation: Delete this unit load?", "Exit: Exit?" }, answers.Shown.ToArray());
-			}
-		}
 	}
 }

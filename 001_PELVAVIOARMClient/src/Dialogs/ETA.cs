@@ -13,6 +13,8 @@ namespace PELVAVIO.ARMClient.Dialogs
 	{
 		#region declarations
 		private ARMController m_controller = null;
+		// What Set ETA overwrote, per ETA, put back unless the dialog closes with OK.
+		private System.Collections.Hashtable m_original = new System.Collections.Hashtable();
 		private System.Windows.Forms.ListView lv_Stops;
 		private System.Windows.Forms.ColumnHeader col_StopNumber;
 		private System.Windows.Forms.ColumnHeader col_Location;
@@ -263,6 +265,10 @@ namespace PELVAVIO.ARMClient.Dialogs
 				CommonMessageBox.Show("The reason code must be a whole number!", "Invalid Reason Code");
 				return false;
 			}
+			if(!m_original.Contains(eta))
+			{
+				m_original[eta] = new object[] { eta.ETA, eta.ETA_REASON_CODE, eta.CURRENT_CITY, eta.CURRENT_STATE, eta.CURRENT_STOP_DETAIL_INSTANCE_ID, eta.REVISION_DATETIME };
+			}
 			eta.ETA = etaDateTime;
 			eta.ETA_REASON_CODE = reason;
 			eta.CURRENT_CITY = city;
@@ -287,6 +293,25 @@ namespace PELVAVIO.ARMClient.Dialogs
 		{
 			m_controller.SaveARMData();
 			this.DialogResult = DialogResult.OK;
+		}
+
+		protected override void OnFormClosed(FormClosedEventArgs e)
+		{
+			if(this.DialogResult != DialogResult.OK)
+			{
+				foreach(System.Collections.DictionaryEntry entry in m_original)
+				{
+					ArmETA eta = (ArmETA)entry.Key;
+					object[] values = (object[])entry.Value;
+					eta.ETA = (DateTime)values[0];
+					eta.ETA_REASON_CODE = (int)values[1];
+					eta.CURRENT_CITY = (string)values[2];
+					eta.CURRENT_STATE = (string)values[3];
+					eta.CURRENT_STOP_DETAIL_INSTANCE_ID = (int)values[4];
+					eta.REVISION_DATETIME = (DateTime)values[5];
+				}
+			}
+			base.OnFormClosed(e);
 		}
 		#endregion
 	}
