@@ -834,6 +834,11 @@ namespace PELVAVIO.ARMClient
 					// show the user an error
 					CommonMessageBox.Show("There is more than one stop for this trip:\r\n" + tag + "\r\n" +
 						"You must scan or enter that tag to continue!", "Multiple Stops");
+
+					// No stop is loaded now: the screen returns to the no-record state, as after Finished.
+					m_controller.ARMDoc = null;
+					HideAllUserControls();
+					EnableDisableSideBar(false);
 				}
 			}
 		}
@@ -1049,7 +1054,11 @@ namespace PELVAVIO.ARMClient
 			{
 				// A command barcode carries a side bar item name such as "Finished". It goes
 				// straight to ShowItem, so it skips the unsaved unit load check that a side bar
-				// click runs.
+				// click runs. Like a click, it does nothing while its button is disabled.
+				foreach(SideBarPanelItem panel in sideBarARM.Panels)
+					foreach(BaseItem item in panel.SubItems)
+						if(item.Name == e.BarCodeData && !item.Enabled)
+							return;
 				ShowItem(e.BarCodeData);
 			}
 				// Check for SPLC Part

@@ -579,9 +579,6 @@ namespace PELVAVIO.ARM.DomainObjects
 			str = str + "m_LABEL_PRINTED_DATE = " + m_LABEL_PRINTED_DATE + "\n";
 			str = str + "m_EXTRACT_DATETIME = " + m_EXTRACT_DATETIME + "\n";
 			str = str + "m_ORDER_ID = " + m_ORDER_ID + "\n";
-			// PART_NUMBER is printed a second time at the end, so the output has one line more
-			// than there are fields.
-			str = str + "m_PART_NUMBER = " + m_PART_NUMBER + "\n";
 			return str;
 		}
 		#endregion

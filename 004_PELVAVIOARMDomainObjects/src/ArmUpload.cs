@@ -185,6 +185,7 @@ namespace PELVAVIO.ARM.DomainObjects {
             m_CREATED_DATETIME = info.GetDateTime("m_CREATED_DATETIME");
             m_REVISION_DATETIME = info.GetDateTime("m_REVISION_DATETIME");
             m_COST_CENTER_CODE = info.GetString("m_COST_CENTER_CODE");
+            m_PAYLOAD = info.GetString("m_PAYLOAD");
         }
 
         /// <summary>
@@ -203,6 +204,7 @@ namespace PELVAVIO.ARM.DomainObjects {
             info.AddValue("m_CREATED_DATETIME", m_CREATED_DATETIME);
             info.AddValue("m_REVISION_DATETIME", m_REVISION_DATETIME);
             info.AddValue("m_COST_CENTER_CODE", m_COST_CENTER_CODE);
+            info.AddValue("m_PAYLOAD", m_PAYLOAD);
         }
 
         private int m_ARM_UPLOAD_ID;

@@ -298,12 +298,15 @@ namespace PELVAVIO.ARMClient.ARMDataObjects
 			unitload.CONTAINMENT_TYPE_ID = (int)load.ContainmentTypeId;
 			unitload.STOP_REFERENCE = stopRef;
 			unitload.UNITLOAD_DETAILS = details.ToArray(typeof(ArmUnitloadDetail)) as ArmUnitloadDetail[];
+			ArrayList unitloadRefs = new ArrayList();
 			foreach(LoadReference reference in load.References)
 			{			
 				ArmUnitloadReference unitloadRef = new ArmUnitloadReference();
 				unitloadRef.REFERENCE_TYPE_ID = (int)reference.ReferenceTypeId;
 				unitloadRef.REFERENCE_NUMBER = reference.ReferenceNumber;
+				unitloadRefs.Add(unitloadRef);
 			}			
+			unitload.UNITLOAD_REFERENCES = unitloadRefs.ToArray(typeof(ArmUnitloadReference)) as ArmUnitloadReference[];
 			return unitload;
 		}
 
@@ -332,11 +335,10 @@ namespace PELVAVIO.ARMClient.ARMDataObjects
 					}
 					else
 					{
-						// Without a requirement id, every requirement for the same order and part
-						// number is reduced by the full detail quantity, not a share of it. With
-						// two such requirements and a quantity of 3, each drops by 3.
+						// Without a requirement id, only the first requirement for the same order and
+						// part number is reduced, as BuildUnitload raised one requirement.
 						RequirementFilterIter irIter = new RequirementFilterIter(m_data.Requirements, new FilterRequirementsByOrderAndPartNumber(true, detail.ORDER_ID, detail.PART_NUMBER));
-						while(irIter.MoveNext())
+						if(irIter.MoveNext())
 						{
 							ArmRequirement req = irIter.Current as ArmRequirement;
 							req.ACTUAL_PART_QTY -= detail.QUANTITY;

@@ -210,6 +210,7 @@ namespace PELVAVIO.ARMClient.ARMDataObjects
 				if(sig.SIGNATURE_IMAGE == null)
 				{
 					AddError(new ArmDataValidationError("Signatures","Signature must be captured for each party"));
+					break;
 				}
 			}
 		}

@@ -142,6 +142,7 @@ namespace PELVAVIO.ARMClient.ARMDataObjects
         }
     }
 
+    [System.Serializable]
     public class ScanItemMember
     {
         private int m_referenceTypeId;

@@ -61,10 +61,10 @@ namespace PELVAVIO.Common.DomainObjects
         /// </remarks>
         public DomainObject this[int index]
         {
-            // The cast succeeds for items that entered through Add or Insert, because those match
-            // the container type exactly.
+            // The cast succeeds for items that entered through Add, Insert or this setter, because
+            // those match the container type exactly.
             get { return (DomainObject)List[index]; }
-            set { List[index] = value; }
+            set { this.ValidateType(value.GetType()); List[index] = value; }
         }
         /// <summary>
         /// Adds the given DomainObject to the collection.

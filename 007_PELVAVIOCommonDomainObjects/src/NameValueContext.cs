@@ -72,9 +72,11 @@ namespace PELVAVIO.Common.DomainObjects
 
 		public NameValueContext(string name, object val, DataTypeCode dt)
 		{
+			m_name = name;
 			m_value = new VariantData();
 			m_value.DATA_TYPE_ID = (int)DataTypeCode.DEFAULT;
-			switch (dt)
+			// A null value fits no type and is reported below.
+			switch (val == null ? DataTypeCode.DEFAULT : dt)
 			{
 				case DataTypeCode.INTEGER:
 					if (val.GetType() == typeof(int))
@@ -120,7 +122,7 @@ namespace PELVAVIO.Common.DomainObjects
 
 			
 			if (m_value.DATA_TYPE_ID == (int)DataTypeCode.DEFAULT)
-				throw new ApplicationException(string.Format("Type is not compatable with Value (type={0} value={1}).", dt.ToString(), val.ToString()));
+				throw new ApplicationException(string.Format("Type is not compatable with Value (type={0} value={1}).", dt.ToString(), val));
 
 		}
 

@@ -149,9 +149,9 @@ namespace PELVAVIO.Common.DomainObjects
             get
             {
                 if(m_current < 0)
-                    return new InvalidOperationException("Enumerator has not been initialized");
-                else if(m_current > m_list.Count)
-                    return new InvalidOperationException("Enumerator has moved past the end of the list");
+                    throw new InvalidOperationException("Enumerator has not been initialized");
+                else if(m_current >= m_list.Count)
+                    throw new InvalidOperationException("Enumerator has moved past the end of the list");
                 else
                     return m_list[m_current];
             }
@@ -841,10 +841,10 @@ namespace PELVAVIO.Common.DomainObjects
             info.AddValue("m_szAuthType", m_szAuthType);
             info.AddValue("m_fExtendedProfile", m_fExtendedProfile);
 
-            // The attribute collection must be non-null here. A key with several values is read
-            // through the indexer, which joins them into one comma-separated string, so after a
-            // round trip that key holds a single combined value.
-            rgszKeys = m_nvcAttributes.AllKeys;
+            // A null attribute collection is written with no keys. A key with several values is
+            // read through the indexer, which joins them into one comma-separated string, so after
+            // a round trip that key holds a single combined value.
+            rgszKeys = m_nvcAttributes == null ? new string[0] : m_nvcAttributes.AllKeys;
             info.AddValue("m_nvcAttributesKeys", rgszKeys);
             rgszValues = new string[rgszKeys.Length];
             for(int i = 0; i < rgszKeys.Length; i++)
@@ -881,7 +881,7 @@ namespace PELVAVIO.Common.DomainObjects
             if(m_nvcAttributes != null)
             {
                 for(int i = 0; i < m_nvcAttributes.Count; i++)
-				    s += "m_nvcAttributes[" + m_nvcAttributes.GetKey(i) + "] = " + m_nvcAttributes.GetValues(i) + '\n'; 
+				    s += "m_nvcAttributes[" + m_nvcAttributes.GetKey(i) + "] = " + m_nvcAttributes.Get(i) + '\n'; 
             }
             else
 			    s += "m_nvcAttributes = " + m_nvcAttributes + '\n'; 

@@ -97,6 +97,9 @@ namespace PELVAVIO.Common.DomainObjects
 				else if (att.Name.ToLower() == "encoding")
 					dom.DocumentElement.Attributes[i].Value = "utf-8";
 			}
+			// The encoding is named in the XML declaration, not in an attribute of the root.
+			if (dom.FirstChild is XmlDeclaration)
+				((XmlDeclaration)dom.FirstChild).Encoding = "utf-8";
 
 			return dom.OuterXml;
 		}
@@ -127,7 +130,7 @@ namespace PELVAVIO.Common.DomainObjects
 
 				formatter.Serialize(ms, obj);
 
-				data = ms.GetBuffer();
+				data = ms.ToArray();
 
 			}
 			catch

@@ -18,8 +18,8 @@ namespace PELVAVIO.Common.DomainObjects
 			{                
                 if (args != null)
                 {
-                    dummy = new object[1];
-                    dummy[0] = args; 
+                    dummy = new object[args.Length];
+                    args.CopyTo(dummy, 0);
                 }
                 else
                     dummy = new object[0];

@@ -12,6 +12,7 @@ namespace PELVAVIO.Common.UI.WinForms
 		{
 			CommonMessageBoxForm f = new CommonMessageBoxForm(Message, Title);
 			f.ShowDialog();
+			f.Dispose();
 		}
 		/// <summary>
 		/// Same, with the given icon.
@@ -20,6 +21,7 @@ namespace PELVAVIO.Common.UI.WinForms
 		{
 			CommonMessageBoxForm f = new CommonMessageBoxForm(Message, Title, icon);
 			f.ShowDialog();
+			f.Dispose();
 		}
 	}
 }

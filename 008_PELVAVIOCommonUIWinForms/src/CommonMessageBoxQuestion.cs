@@ -10,11 +10,13 @@ namespace PELVAVIO.Common.UI.WinForms
 	{
 		public static DialogResult Show(string Message, string Title)
 		{
-			CommonMessageBoxQuestionForm f = new CommonMessageBoxQuestionForm(Message, Title);
-			f.ShowDialog();
+			using(CommonMessageBoxQuestionForm f = new CommonMessageBoxQuestionForm(Message, Title))
+			{
+				f.ShowDialog();
 
-			// Read after ShowDialog returns, so it holds the user's answer.
-			return f.DialogResult;
+				// Read after ShowDialog returns, so it holds the user's answer.
+				return f.DialogResult;
+			}
 		}
 
 		/// <summary>
@@ -22,10 +24,12 @@ namespace PELVAVIO.Common.UI.WinForms
 		/// </summary>
 		public static DialogResult Show(string Message, string Title, bool Warn)
 		{
-			CommonMessageBoxQuestionForm f = new CommonMessageBoxQuestionForm(Message, Title, Warn);
-			f.ShowDialog();
+			using(CommonMessageBoxQuestionForm f = new CommonMessageBoxQuestionForm(Message, Title, Warn))
+			{
+				f.ShowDialog();
 
-			return f.DialogResult;
+				return f.DialogResult;
+			}
 		}
 
 	}

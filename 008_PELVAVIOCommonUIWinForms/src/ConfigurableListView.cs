@@ -13,6 +13,8 @@ namespace PELVAVIO.Common.UI.WinForms
 	{
 		protected ArrayList m_columns = null;
 		protected ArrayList m_items = null;
+		// Each item's cached row, found by the item itself, which a sort does not change.
+		private Hashtable m_rows = new Hashtable();
 
         public ConfigurableListView(ExportFormatFlags exportFormatFlags)
             : base(exportFormatFlags)
@@ -35,6 +37,7 @@ namespace PELVAVIO.Common.UI.WinForms
 				m_columns.Add(ch);
 			}
 			m_items.Clear();
+			m_rows.Clear();
 			foreach (ListViewItem li in Items) 
 			{
 				Hashtable h = new Hashtable();
@@ -44,6 +47,7 @@ namespace PELVAVIO.Common.UI.WinForms
 					h.Add(ch.Text, li.SubItems[i].Text);
 				}
 				m_items.Add(h);
+				m_rows[li] = h;
 			}
 			Invalidate();
 		}
@@ -76,7 +80,7 @@ namespace PELVAVIO.Common.UI.WinForms
 				bool first = true;
 				foreach (TypedColumnHeader ch in Columns) 
 				{
-					Hashtable h = (Hashtable)m_items[li.Index];
+					Hashtable h = (Hashtable)m_rows[li];
 					string s = (string)h[ch.Text];
 					if (first) 
 					{

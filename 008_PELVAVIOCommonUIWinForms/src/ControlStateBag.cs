@@ -106,6 +106,8 @@ namespace PELVAVIO.Common.UI.WinForms
 				} else if (c.GetType() == typeof(GroupBox)) 
 				{
 					RestoreControlState(c);
+				} else if (!m_values.ContainsKey(controlName)) {
+					// Nothing was saved for this control, so it keeps its state.
 				} else if (c.GetType() == typeof(CheckBox)) {
 					RestoreCheckBoxState(c, controlName);
 				} else if (c.GetType() == typeof(RadioButton)) {
@@ -137,7 +139,7 @@ namespace PELVAVIO.Common.UI.WinForms
 			{
 				bool value = b.Checked;
 				string name = b.Name;
-				m_values.Add(name, value);
+				m_values[name] = value;
 			}
 		}
 
@@ -148,7 +150,7 @@ namespace PELVAVIO.Common.UI.WinForms
 			{
 				bool value = b.Checked;
 				string name = b.Name;
-				m_values.Add(name, value);
+				m_values[name] = value;
 			}
 		}
 
@@ -159,7 +161,7 @@ namespace PELVAVIO.Common.UI.WinForms
 			{
 				string value = b.Text;
 				string name = b.Name;
-				m_values.Add(name, value);
+				m_values[name] = value;
 			}
 		}
 
@@ -170,7 +172,7 @@ namespace PELVAVIO.Common.UI.WinForms
 			{
 				System.DateTime value = b.Value;
 				string name = b.Name;
-				m_values.Add(name, value);
+				m_values[name] = value;
 			}
 		}
 		private void SaveCheckedListBoxState(Control control) 
@@ -186,7 +188,7 @@ namespace PELVAVIO.Common.UI.WinForms
 					al.Add(s);
 				}
 
-				m_values.Add(name, al);
+				m_values[name] = al;
 			}
 		}
 		private void SaveComboBoxState(Control control) 
@@ -196,7 +198,7 @@ namespace PELVAVIO.Common.UI.WinForms
 			{
 				string value = b.Text;
 				string name = b.Name;
-				m_values.Add(name, value);
+				m_values[name] = value;
 			}
 		}
 
@@ -211,7 +213,7 @@ namespace PELVAVIO.Common.UI.WinForms
 				{
 					al.Add(i);
 				}
-				m_values.Add(name, al);
+				m_values[name] = al;
 			}
 		}
 
@@ -226,7 +228,7 @@ namespace PELVAVIO.Common.UI.WinForms
 				{
 					al.Add(i);
 				}
-				m_values.Add(name, al);
+				m_values[name] = al;
 			}
 		}
 
@@ -252,7 +254,7 @@ namespace PELVAVIO.Common.UI.WinForms
 					al.Add(String.Empty);
 				}
 				al.Add(b.CurrentSortOrder);
-				m_values.Add(name, al);
+				m_values[name] = al;
 			}
 		}
 
@@ -351,10 +353,13 @@ namespace PELVAVIO.Common.UI.WinForms
 			ListView lv = control as ListView;
 			if (lv != null) 
 			{
+				lv.SelectedItems.Clear();
+
 				ArrayList al = (ArrayList)m_values[controlName];
 				foreach (int i in al ) 
 				{
-					lv.Items[i].Selected = true;
+					if (i < lv.Items.Count)
+						lv.Items[i].Selected = true;
 				}
 			}
 		}
@@ -414,7 +419,7 @@ namespace PELVAVIO.Common.UI.WinForms
 						{
 							al.Add("0");
 						}
-						m_values.Add(name, al);
+						m_values[name] = al;
 					}
 				} 
 				catch 

@@ -28,6 +28,7 @@ namespace PELVAVIO.Common.UI.WinForms
 
 				f.SelectedControl.Focus();
 			}
+			f.Dispose();
 		}
 	}
 }

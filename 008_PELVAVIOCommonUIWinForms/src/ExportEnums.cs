@@ -19,10 +19,7 @@ namespace PELVAVIO.Common.UI.WinForms
 		Word = 0x02,
 		Html = 0x04,
 		PowerPoint = 0x08,
-		/// <summary>
-		/// Xml equals 0x0F, the sum of the four flags, so testing for Xml also matches any of them.
-		/// </summary>
-		Xml = ExportFormatFlags.Excel + ExportFormatFlags.Word + ExportFormatFlags.Html + ExportFormatFlags.PowerPoint,
+		Xml = 0x10,
 		/// <summary>
 		/// 0xFF sets bits beyond the defined flags.
 		/// </summary>

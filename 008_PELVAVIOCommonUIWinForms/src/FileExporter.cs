@@ -77,6 +77,10 @@ namespace PELVAVIO.Common.UI.WinForms
 					xmlDoc.WriteTo(writer);
 				}
 
+				// The file is closed first, so the application opens it whole and unlocked; closing
+				// it again in the finally block does nothing.
+				writer.Close();
+
 				//launch the appropriate application with the xml file on the hard drive
 				StartApplication(exportFormat, fileName);
 
@@ -232,17 +236,16 @@ namespace PELVAVIO.Common.UI.WinForms
 					writer.WriteStartElement("TD");
 					writer.WriteAttributeString("CLASS", "HDR");
 
-					// WriteRaw writes the heading text without escaping, so a heading containing <
-					// or & ends up as markup in the stylesheet.
-					writer.WriteRaw(headers[i]);	//write out the header text
+					// WriteString escapes the heading text, so a heading may contain < or &.
+					writer.WriteString(headers[i]);	//write out the header text
 
 					writer.WriteEndElement();
 				}
 
 				writer.WriteStartElement("xsl", "for-each", "http://www.w3.org/1999/XSL/Transform");
-				// The path must match the dataset XML exactly, NewDataSet/<tableName>; a different
-				// dataset name or table name would produce a table with no rows.
-				writer.WriteAttributeString("select", "NewDataSet/" + dataTable.TableName);
+				// The path must match the dataset XML exactly, NewDataSet/<tableName>, with the table
+				// name encoded as the dataset encodes it into an element name.
+				writer.WriteAttributeString("select", "NewDataSet/" + XmlConvert.EncodeLocalName(dataTable.TableName));
 
 				writer.WriteStartElement("TR");
 
@@ -253,9 +256,9 @@ namespace PELVAVIO.Common.UI.WinForms
 					//bind the corresponding xml value of the data column
 					//to the appropriate column
 					writer.WriteStartElement("xsl", "value-of", "http://www.w3.org/1999/XSL/Transform");
-					// The select uses the underscored column name, because that is the element
-					// name in the dataset XML.
-					writer.WriteAttributeString("select", dc.ColumnName);
+					// The select uses the underscored column name, encoded as the dataset encodes
+					// it into the element name in its XML.
+					writer.WriteAttributeString("select", XmlConvert.EncodeLocalName(dc.ColumnName));
 
 					writer.WriteEndElement();
 					writer.WriteEndElement();

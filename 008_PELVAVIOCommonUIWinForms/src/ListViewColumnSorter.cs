@@ -166,9 +166,7 @@ namespace PELVAVIO.Common.UI.WinForms
 					r2 = float.Parse(s2);
 				else
 					r2 = float.MinValue;
-				// Converting float.MinValue to decimal overflows, so a blank cell in a float
-				// column throws.
-				compareResult = decimal.Compare((decimal)r1, (decimal)r2);
+				compareResult = r1.CompareTo(r2);
 			}
 			else if (t == typeof (double))
 			{
@@ -181,9 +179,7 @@ namespace PELVAVIO.Common.UI.WinForms
 					r2 = double.Parse(s2);
 				else
 					r2 = double.MinValue;
-				// double.MinValue, like any value beyond decimal's range, throws OverflowException
-				// during this conversion.
-				compareResult = decimal.Compare((decimal)r1, (decimal)r2);
+				compareResult = r1.CompareTo(r2);
 			}
 			else if (t == typeof (decimal))
 			{

@@ -138,17 +138,21 @@ namespace PELVAVIO.Common.UI.WinForms
 					&& (!required)) 
 				return;
 
-			// Length is checked only when a bound is positive, and both bounds apply together:
-			// with minLength 3 and maxLength 0 every non-empty value fails.
+			// Length is checked only when a bound is positive; a maxLength of 0 sets no maximum,
+			// so with minLength 3 and maxLength 0 any value of 3 or more characters passes.
 			if(minLength > 0 || maxLength > 0) 
 			{
-				if(controlValue.Length < minLength || controlValue.Length > maxLength) 
+				if(controlValue.Length < minLength || (maxLength > 0 && controlValue.Length > maxLength)) 
 				{
 					// Equal bounds mean a fixed length, e.g. 5 and 5 gives "must be 5
 					// characters!".
 					if(minLength == maxLength) 
 					{
 						AddErrorSummary(displayName + " must be " + minLength.ToString() + " characters!", fieldName, control);
+					} 
+					else if(maxLength == 0) 
+					{
+						AddErrorSummary(displayName + " must be at least " + minLength.ToString() + " characters!", fieldName, control);
 					} 
 					else 
 					{
@@ -753,7 +757,7 @@ namespace PELVAVIO.Common.UI.WinForms
 					// Make sure range limit if any not exceeded
 					if(MaxRangeDays > 0 && endDate > startDate.AddDays(MaxRangeDays))
 					{
-						AddErrorSummary(endFieldDisplayName + "end date exceeds max range of " + 
+						AddErrorSummary(endFieldDisplayName + " end date exceeds max range of " + 
 							MaxRangeDays.ToString(), endFieldDisplayName, endControl);
 						return false;
 					}

@@ -10,7 +10,7 @@ namespace PELVAVIO.Validation.Validators
 		/// <exception cref="ValidationException">Thrown if <paramref name="EmailAddress"/> is determined to be not valid.</exception>
 		public static void Validate( string EmailAddress )
 		{
-			string regex = @"^([\w-\.]+)@((\[[0-9]{1,3}\.[0-9]{1,3}\.[0-9]{1,3}\.)|(([\w-]+\.)+))([a-zA-Z]{2,4}|[0-9]{1,3})(\]?)$";
+			string regex = @"^([\w-\.]+)@((\[[0-9]{1,3}\.[0-9]{1,3}\.[0-9]{1,3}\.)|(([\w-]+\.)+))([a-zA-Z]{2,}|[0-9]{1,3})(\]?)$";
 
 			// A null address makes Regex.IsMatch throw ArgumentNullException rather than
 			// ValidationException.

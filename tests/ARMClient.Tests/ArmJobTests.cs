@@ -61,6 +61,7 @@ namespace ARMClient.Tests
 			controller.ARMDoc = loaded.ARMDoc;
 			controller.StopInstanceId = stopId;
 			controller.SetupStopConfiguration();
+			typeof(ARM).GetMethod("RefreshDataAll", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(arm, null);
 			arm.ShowItem("Summary");
 		}
 
@@ -74,6 +75,7 @@ namespace ARMClient.Tests
 		{
 			Run(Cancel, delegate(ARM arm, ARMController controller, DialogAnswers answers)
 			{
+				arm.OnScanComplete(null, new ScanEventArgs { BarCode = "CDriver", BarCodeType = "C", BarCodeData = "Driver" });
 				Assert.Equal(new[] { "Scan Stop Tag" }, answers.Shown.ToArray());
 				Assert.True(arm.Visible);
 				Assert.False(Part<ButtonItem>(arm, "Driver").Enabled);
@@ -256,9 +258,13 @@ namespace ARMClient.Tests
 			new ARMClientProxy().Save(TestData.Trip(1001), Working("trip1001.xml"));
 			Run(Cancel, delegate(ARM arm, ARMController controller, DialogAnswers answers)
 			{
+				Load(arm, controller, 2001, 6001);
 				answers.Then(OpenFile(Working("trip1001.xml"))).Ok().Then(OpenFile(Working("6002.xml")));
 				arm.ShowItem("Open");
 				Assert.Equal("Multiple Stops: There is more than one stop for this trip:\r\n5001\r\n5002\r\n5003\r\n\r\nYou must scan or enter that tag to continue!", answers.Shown[2]);
+				Assert.Equal(0, controller.StopInstanceId);
+				Assert.Null(controller.ARMDoc);
+				Assert.False(Part<RouteSummary>(arm, "ucRouteSummary").Visible);
 				arm.ShowItem("Open");
 				Assert.Equal(6002, controller.StopInstanceId);
 				Assert.Equal("Delivery Notes", Part<ButtonItem>(arm, "References").Text);

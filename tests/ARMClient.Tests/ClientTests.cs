@@ -132,6 +132,14 @@ namespace ARMClient.Tests
 			Assert.Same(tree.Nodes[0].Nodes[0], tree.SelectedNode);
 			ListView details = DialogAnswers.Field<ListView>(panel, "listView_UnitLoad");
 			Assert.Equal(new[] { "104455", "24", "SN1", "TOTE-24", "2" }, details.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray());
+
+			// A leg without a reference is passed over, and the legs after it are still listed.
+			ARMController twoLegs = TestData.Controller(1001, 5001);
+			twoLegs.ARMDoc.OrderManager.GetOrderLeg(100102).ORIGIN_STOP_DETAIL_INSTANCE_ID = 5001;
+			twoLegs.ARMDoc.StopReferenceManager.AddStopReference((int)ArmReferenceType.BOL, "B-2", 5001, 100102, 1, 10);
+			panel.ARMController = twoLegs;
+			panel.RefreshControls();
+			Assert.Equal("BOL B-2 - PLANT2", tree.Nodes.Cast<TreeNode>().Single().Text);
 		}
 
 		private static ScanEventArgs Type(Scanner scanner, string keys)

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using PELVAVIO.ARM.DomainObjects;
 using PELVAVIO.ARMClient.ARMDataObjects;
+using PELVAVIO.Common.DomainObjects;
 using PELVAVIO.Validation.Validators;
 using Xunit;
 
@@ -65,7 +66,9 @@ namespace ARMClient.Tests
 		public void Build_unitload_raises_the_actual_quantity_and_delete_takes_it_back_also_without_a_requirement_id()
 		{
 			ArmRequirement req = Req("104455");
-			ArmUnitload ul = m_doc.UnitloadManager.BuildUnitload(Numbered("5001001", LoadFor(5001, 100101, new ScanItem(5001, req, 24, Load.ContainmentType.Pallet))));
+			ScanItem scan = new ScanItem(5001, req, 24, Load.ContainmentType.Pallet);
+			ArmUnitload ul = m_doc.UnitloadManager.BuildUnitload(Numbered("5001001", LoadFor(5001, 100101, scan)));
+			Assert.NotEmpty(SerializationUtility.BinarySerialize(scan));
 			Assert.Equal(24, req.ACTUAL_PART_QTY);
 			Assert.Equal("104455", ul.UNITLOAD_DETAILS[0].PART_NUMBER);
 			Assert.Equal("SN-104455", ul.UNITLOAD_DETAILS[0].UNITLOAD_DETAIL_REFERENCES[0].REFERENCE_NUMBER);
@@ -78,8 +81,10 @@ namespace ARMClient.Tests
 			ArmRequirement added = m_doc.OrderManager.AddRequirement(m_doc.OrderManager.GetOrder(10011), "777001", "ACME", "PLANT2");
 			m_doc.UnitloadManager.BuildUnitload(Numbered("5001002", LoadFor(5001, 100101, new ScanItem(5001, added, 5, Load.ContainmentType.Pallet))));
 			Assert.Equal(5, added.ACTUAL_PART_QTY);
+			ArmRequirement sameOrderAndPart = m_doc.OrderManager.AddRequirement(m_doc.OrderManager.GetOrder(10011), "777001", "ACME", "PLANT9");
 			m_doc.UnitloadManager.DeleteUnitload("5001002");
 			Assert.Equal(0, added.ACTUAL_PART_QTY);
+			Assert.Equal(0, sameOrderAndPart.ACTUAL_PART_QTY);
 		}
 
 		private static Load Numbered(string number, Load load)

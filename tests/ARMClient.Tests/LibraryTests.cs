@@ -15,7 +15,10 @@ namespace ARMClient.Tests
 		public void A_domain_object_survives_the_binary_and_xml_round_trips()
 		{
 			ArmTripDoc doc = TestData.Trip(2001);
-			ArmTripDoc binary = (ArmTripDoc)SerializationUtility.BinaryDeserialize(SerializationUtility.BinarySerialize(doc));
+			byte[] bytes = SerializationUtility.BinarySerialize(doc);
+			// The data ends with the formatter's end record (11), not with the stream's spare room.
+			Assert.Equal(11, bytes[bytes.Length - 1]);
+			ArmTripDoc binary = (ArmTripDoc)SerializationUtility.BinaryDeserialize(bytes);
 			Assert.Equal(doc.Trip.ROUTE_MGR1_NAME, binary.Trip.ROUTE_MGR1_NAME);
 			Assert.Equal(doc.Stops[1].SCHED_ARRV_DATETIME, binary.Stops[1].SCHED_ARRV_DATETIME);
 			Assert.Equal(doc.ETAList.Length, binary.ETAList.Length);
@@ -24,6 +27,22 @@ namespace ARMClient.Tests
 			ArmStop stop = (ArmStop)SerializationUtility.XmlDeserialize(typeof(ArmStop), SerializationUtility.XmlSerialize(doc.Stops[2]));
 			Assert.Equal("Dock 9 Distribution", stop.ENTITY_NAME);
 			Assert.Equal((short)3, stop.STOP_NUMBER);
+
+			ArmUpload upload = new ArmUpload();
+			upload.PAYLOAD = "<stop/>";
+			Assert.Equal("<stop/>", ((ArmUpload)SerializationUtility.BinaryDeserialize(SerializationUtility.BinarySerialize(upload))).PAYLOAD);
+			MatrixUser user = new MatrixUser("jmiller", "Jim", "Miller", 7, false, 82, false, "BU 82", 1033, 0, true, null, "TMS", false, null, null, null);
+			Assert.Equal("jmiller", ((MatrixUser)SerializationUtility.BinaryDeserialize(SerializationUtility.BinarySerialize(user))).Name);
+		}
+
+		[Fact]
+		public void The_domain_object_collection_refuses_another_type_and_the_helpers_keep_names_and_arguments()
+		{
+			ArmTripDoc doc = TestData.Trip(1001);
+			DomainObjectCollection stops = new DomainObjectCollection(typeof(ArmStop), doc.Stops);
+			Assert.Throws<ArgumentException>(delegate { stops[0] = doc.Trip; });
+			Assert.Equal("stop", new NameValueContext("stop", 5001, DataTypeCode.INTEGER).Name);
+			Assert.Equal(doc.Stops[1].ToString(), StringFormatUtility.Format("{1}", new DomainObject[] { doc.Stops[0], doc.Stops[1] }));
 		}
 
 		[Fact]
@@ -51,6 +70,7 @@ namespace ARMClient.Tests
 		public void The_email_and_phone_validators_accept_good_input_and_refuse_bad()
 		{
 			EmailAddressValidator.Validate("dispatch@example.com");
+			EmailAddressValidator.Validate("dispatch@example.online");
 			PhoneNumberValidator.Validate("(555) 123-4567 x89");
 			Assert.Throws<ValidationException>(delegate { EmailAddressValidator.Validate("dispatch.example.com"); });
 			Assert.Throws<ValidationException>(delegate { PhoneNumberValidator.Validate("555-CALL"); });

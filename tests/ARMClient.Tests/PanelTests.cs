@@ -101,6 +101,10 @@ namespace ARMClient.Tests
 			controller.ARMDoc.RouteManager.GetStop(5001).ACTUAL_ARRV_DATETIME = new DateTime(2026, 12, 14, 7, 5, 0);
 			RouteSummary summary = new RouteSummary();
 			summary.ARMController = controller;
+			bool loaded = false;
+			summary.Load += delegate { loaded = true; };
+			summary.CreateControl();
+			Assert.True(loaded);
 			summary.RefreshControls();
 			Assert.Equal(new[] { "R82-0415", "Jim Miller", "TR-8841", "PU-311", "", "1", "Acme Stamping", "12/14/2026 07:00", "12/14/2026 07:05",
 				"12/14/2026 07:45", "", "", "3", "1", "0", "0" }, DialogAnswers.Find(summary, "lbl_Values").Text.Split(new[] { "\r\n" }, StringSplitOptions.None));

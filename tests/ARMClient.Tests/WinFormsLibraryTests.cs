@@ -1,9 +1,13 @@
 using System;
+using System.Data;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
 using System.Windows.Forms;
+using System.Xml;
+using System.Xml.Xsl;
 using Binarymission.WinFormControls;
 using PELVAVIO.Common.UI.WinForms;
 using PELVAVIO.Common.UI.WinForms.Layouts;
@@ -37,9 +41,10 @@ namespace ARMClient.Tests
 			list.Columns.Add(new TypedColumnHeader("Part", 80, HorizontalAlignment.Left));
 			list.Columns.Add(new TypedColumnHeader(typeof(int), "Qty", 80, HorizontalAlignment.Right));
 			list.Columns.Add(new TypedColumnHeader(typeof(DateTime), "Date", 80, HorizontalAlignment.Right));
-			list.Items.Add(new ListViewItem(new[] { "b", "10", "12/01/2026" }));
-			list.Items.Add(new ListViewItem(new[] { "C", "9", "" }));
-			list.Items.Add(new ListViewItem(new[] { "a", "100", "01/15/2026" }));
+			list.Columns.Add(new TypedColumnHeader(typeof(double), "Weight", 80, HorizontalAlignment.Right));
+			list.Items.Add(new ListViewItem(new[] { "b", "10", "12/01/2026", "1E+30" }));
+			list.Items.Add(new ListViewItem(new[] { "C", "9", "", "2.5" }));
+			list.Items.Add(new ListViewItem(new[] { "a", "100", "01/15/2026", "" }));
 			// A list sorts once it has its window, as it has on screen.
 			Assert.NotEqual(IntPtr.Zero, list.Handle);
 
@@ -53,6 +58,8 @@ namespace ARMClient.Tests
 			Assert.Equal(new[] { "a", "b", "C" }, Column(list, 0));
 			ClickColumn(list, 2);
 			Assert.Equal(new[] { "", "01/15/2026", "12/01/2026" }, Column(list, 2));
+			ClickColumn(list, 3);
+			Assert.Equal(new[] { "", "2.5", "1E+30" }, Column(list, 3));
 		}
 
 		[Fact]
@@ -65,6 +72,22 @@ namespace ARMClient.Tests
 
 			list.ExportFormatFlags = ExportFormatFlags.None;
 			Assert.Equal(0, list.ContextMenu.MenuItems.Count);
+
+			// The exported table keeps headings and values of columns whose names are no XML names.
+			list.Columns.Add(new TypedColumnHeader("Qty (pcs)", 80, HorizontalAlignment.Left));
+			list.Columns.Add(new TypedColumnHeader("1st & <last>", 80, HorizontalAlignment.Left));
+			list.Items.Add(new ListViewItem(new[] { "24", "SN1" }));
+			FileExporter exporter = new FileExporter();
+			DataSet data = exporter.ToDataSet(list, "Unit Loads");
+			XmlDocument xsl = new XmlDocument();
+			xsl.LoadXml(exporter.GenerateXSLStylesheet(data.Tables[0]));
+			XslTransform transform = new XslTransform();
+			transform.Load(xsl, null, null);
+			StringWriter html = new StringWriter();
+			transform.Transform(new XmlDataDocument(data), null, html, null);
+			Assert.Contains(">1st &amp; &lt;last&gt;<", html.ToString());
+			Assert.Contains(">24<", html.ToString());
+			Assert.Contains(">SN1<", html.ToString());
 		}
 
 		/// <summary>

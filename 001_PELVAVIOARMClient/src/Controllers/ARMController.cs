@@ -160,7 +160,7 @@ namespace PELVAVIO.ARMClient.Controllers
 			}
 			catch(Exception er)
 			{
-				log.Error("Error Retrieving Part Packaging Data for PartNumber " + partNumber + ", from " + originAlias + " to DestinationAlias!", er);		
+				log.Error("Error Retrieving Part Packaging Data for PartNumber " + partNumber + ", from " + originAlias + " to " + destinationAlias + "!", er);		
 				return null;
 			}
 		}
@@ -311,8 +311,8 @@ namespace PELVAVIO.ARMClient.Controllers
 		}
 
 		/// <summary>
-		/// This leaves the stop id and configuration as they were, so SendARMData refuses to send
-		/// while the id is 0.
+		/// This clears the stop id and configuration of the stop loaded before, so SendARMData
+		/// refuses to send while the id is 0; the caller sets them for the file's stop.
 		/// </summary>
 		public void LoadExistingTrip(string filename)
 		{
@@ -322,6 +322,8 @@ namespace PELVAVIO.ARMClient.Controllers
 				ArmDoc armDoc =new ArmDoc();
 				armDoc.Initialize(tripDoc);
 				m_armDoc = armDoc;
+				m_stopInstanceId = 0;
+				m_armConfig = new ARMConfiguration();
 			}
 			catch (Exception er)
 			{

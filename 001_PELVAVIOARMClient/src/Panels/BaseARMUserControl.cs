@@ -50,10 +50,11 @@ namespace PELVAVIO.ARMClient.Panels {
         }
 
         /// <summary>
-        /// base.OnLoad is not called, so Load event subscribers on this control never run.
+        /// Hooks the child controls, then raises Load for its subscribers.
         /// </summary>
         protected override void OnLoad(EventArgs e) {
             HookControls(this);
+            base.OnLoad(e);
         }
         
         /// <summary>

@@ -226,7 +226,7 @@ namespace PELVAVIO.ARMClient.Panels
             {
                 ArmStopReference stopRef = m_ARMController.ARMDoc.StopReferenceManager.GetStopReferenceForOrderLeg(leg.ORDER_LEG_ID);
                 if(stopRef == null)
-                    break;
+                    continue;
 
                 TreeNode base_node = new TreeNode(refLabel + " " + stopRef.REFERENCE_NUMBER + " - "
                     + leg.DEST_ALIAS);
@@ -322,6 +322,8 @@ namespace PELVAVIO.ARMClient.Panels
                 // The data is saved before the tree is rebuilt, so the refreshed list reflects
                 // what was persisted.
                 m_ARMController.SaveARMData();
+                // The deleted load's node goes with the old tree, so the rebuilt tree selects anew.
+                m_SelectedNode = null;
                 UpdateControls();
             }
         }

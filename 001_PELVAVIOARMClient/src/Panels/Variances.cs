@@ -275,13 +275,14 @@ namespace PELVAVIO.ARMClient.Panels
                     item.SubItems.Add(armRequirement.CONTAINER_ID_NUMBER);
                     item.SubItems.Add(armRequirement.PRMPKS_REQUIRED.ToString());
 
-                    // Null references become empty cells so each row keeps eleven values.
-                    if ( armRequirement.REFERENCE_NUMBER2IsNull() )
+                    // Null references, and all references outside business unit 82, become empty
+                    // cells, as in the unconfirmed view, so each row keeps eleven values.
+                    if ( armRequirement.REFERENCE_NUMBER2IsNull() || this.m_ARMController.ARMConfig.BusinessUnitId != 82 )
                         item.SubItems.Add("");
                     else
                         item.SubItems.Add(armRequirement.REFERENCE_NUMBER2.ToString());
 
-                    if ( armRequirement.REFERENCE_NUMBERIsNull() )
+                    if ( armRequirement.REFERENCE_NUMBERIsNull() || this.m_ARMController.ARMConfig.BusinessUnitId != 82 )
                         item.SubItems.Add("");
                     else
                         item.SubItems.Add(armRequirement.REFERENCE_NUMBER.ToString());

@@ -12,9 +12,11 @@ namespace PELVAVIO.ARMClient.Utils
 		/// <param name="Message">The message to show to the user</param>
 		public static void Show(string Title, string Message)
 		{
-			PELVAVIO.Common.UI.WinForms.Dialogs.CommonMessageBoxForm messageDlg = new PELVAVIO.Common.UI.WinForms.Dialogs.CommonMessageBoxForm(Message, Title);
-			// Modal and without an owner, so the caller blocks until the dialog closes.
-			messageDlg.ShowDialog();
+			using(PELVAVIO.Common.UI.WinForms.Dialogs.CommonMessageBoxForm messageDlg = new PELVAVIO.Common.UI.WinForms.Dialogs.CommonMessageBoxForm(Message, Title))
+			{
+				// Modal and without an owner, so the caller blocks until the dialog closes.
+				messageDlg.ShowDialog();
+			}
 		}
 	}
 }

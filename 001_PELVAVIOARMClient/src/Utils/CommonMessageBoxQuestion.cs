@@ -15,11 +15,13 @@ namespace PELVAVIO.ARMClient.Utils
 		/// <returns>The dialog box result (DialogResult.Yes, DialogResult.No, et cetera)</returns>
 		public static DialogResult Show(string Title, string Message)
 		{
-			PELVAVIO.Common.UI.WinForms.Dialogs.CommonMessageBoxQuestionForm messageDlg = new PELVAVIO.Common.UI.WinForms.Dialogs.CommonMessageBoxQuestionForm(Message, Title);
-			messageDlg.ShowDialog();
-			// DialogResult is read after ShowDialog returns; the form sets which buttons give Yes
-			// or No.
-			return messageDlg.DialogResult;
+			using(PELVAVIO.Common.UI.WinForms.Dialogs.CommonMessageBoxQuestionForm messageDlg = new PELVAVIO.Common.UI.WinForms.Dialogs.CommonMessageBoxQuestionForm(Message, Title))
+			{
+				messageDlg.ShowDialog();
+				// DialogResult is read after ShowDialog returns; the form sets which buttons give Yes
+				// or No.
+				return messageDlg.DialogResult;
+			}
 		}
 	}
 }

@@ -33,6 +33,7 @@ namespace PELVAVIO.ARMClient.Utils
 				// control.
 				errorDlg.SelectedControl.Focus();
 			}
+			errorDlg.Dispose();
 		}
 	}
 }

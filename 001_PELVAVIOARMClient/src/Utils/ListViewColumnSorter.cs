@@ -91,9 +91,9 @@ namespace PELVAVIO.ARMClient.Utils
             else if (type == typeof(System.DateTime))
                 compareResult = System.DateTime.Compare(System.DateTime.Parse(firstString), System.DateTime.Parse(secondString));
             else if (type == typeof(System.Int64))
-                compareResult = Math.Sign(System.Int64.Parse(firstString) - System.Int64.Parse(secondString));
+                compareResult = System.Int64.Parse(firstString).CompareTo(System.Int64.Parse(secondString));
             else if (type == typeof(System.Int32))
-                compareResult = System.Int32.Parse(firstString) - System.Int32.Parse(secondString);
+                compareResult = System.Int32.Parse(firstString).CompareTo(System.Int32.Parse(secondString));
             else if (type == typeof(System.Int16))
                 compareResult = System.Int16.Parse(firstString) - System.Int16.Parse(secondString);
             else if (type == typeof(System.Single))

@@ -61,13 +61,20 @@ namespace PELVAVIO.ARMClient.Utils
 				}			 
 			}
 
+			// A postamble right after the preamble is a misread scan: it is dropped with no scan.
+			if(scanning && e.KeyChar == SCAN_POSTAMBLE && scannedData.Length == 0)
+			{
+				e.Handled = true;
+				ResetScan();
+				return;
+			}
+
 			//process scan postamble     
 			if(scanning && e.KeyChar == SCAN_POSTAMBLE)
 			{
 				ScanEventArgs se = new ScanEventArgs();
 				se.BarCode = scannedData;
-				// First character is the type and the rest the data; an empty buffer at the
-				// postamble makes Substring throw.
+				// First character is the type and the rest the data.
 				se.BarCodeType = scannedData.Substring(0,1);
 				se.BarCodeData = scannedData.Substring(1);			
 				OnScanComplete(se);

@@ -118,13 +118,15 @@ namespace PELVAVIO.ARMClient.Utils
 				if (!required)
 					return;
 
-			// Setting only maxLength still enforces it, but setting only minLength gives a maximum
-			// of zero, so any non-empty text fails.
+			// Setting only maxLength enforces only it, and setting only minLength (maxLength 0)
+			// leaves the length without a maximum.
 			if ((minLength > 0 || maxLength > 0))
 			{
-				if (controlValue.Length < minLength || controlValue.Length > maxLength)
+				if (controlValue.Length < minLength || (maxLength > 0 && controlValue.Length > maxLength))
 					if (minLength == maxLength)
 						this.AddErrorSummary(fieldName + " must be " + minLength.ToString() + " characters!", fieldName, control);
+					else if (maxLength == 0)
+						this.AddErrorSummary(fieldName + " must be at least " + minLength.ToString() + " characters!", fieldName, control);
 					else
 						this.AddErrorSummary(fieldName + " must be at least " + minLength.ToString() + " characters and at most " + maxLength.ToString() + " characters!", fieldName, control);
 			}

@@ -34,8 +34,8 @@ namespace PELVAVIO.ARMClient.Utils
 			try
 			{
 				// Uses the current culture, so the accepted decimal separator depends on the
-				// machine's settings.
-				double test = Convert.ToDouble(strNumber);
+				// machine's settings. A null string throws, so it is not numeric.
+				double test = double.Parse(strNumber);
 				numeric = true;
 			}
 			catch (Exception) { numeric = false; }

@@ -14,9 +14,11 @@ namespace PELVAVIO.ARMClient.Utils
 		public ValidationErrorSummary(){}
 		public static void Show(ArmDataValidationError[] Errors)
 		{
-			ValidationSummary summary = new ValidationSummary(Errors);
-			// Blocks until the operator closes the summary.
-			summary.ShowDialog();
+			using(ValidationSummary summary = new ValidationSummary(Errors))
+			{
+				// Blocks until the operator closes the summary.
+				summary.ShowDialog();
+			}
 		}
 	}
 }

@@ -130,10 +130,12 @@ namespace PELVAVIO.Common.UI.WinForms.Layouts
 			get { return m_container; }
 			set
 			{
-				// UnHookContainer also drops the attribute subscription, so after any container
-				// swap attribute changes no longer trigger a relayout.
+				// UnHookContainer also drops the attribute subscription; it is taken up again, so
+				// attribute changes still trigger a relayout after a container swap.
 				if(m_container != null)
                     UnHookContainer(m_container);
+				if(m_container != null && m_attr != null)
+					m_attr.AttributeChanged += new EventHandler(AttributeChanged);
                 
 				m_container = value;
 				if(value != null)

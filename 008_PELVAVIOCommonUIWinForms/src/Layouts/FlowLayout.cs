@@ -68,9 +68,10 @@ namespace PELVAVIO.Common.UI.WinForms.Layouts
             foreach (Control c in cc)
             {
                 if (!c.Visible) continue;
-                // A child wider than the space left starts a new row at the left margin. The first
-                // child is never moved down, even when it alone exceeds the clip edge.
-                if ((originX + c.Width) > clip)  
+                // A child wider than the space left starts a new row at the left margin. A child
+                // already at the start of a row is never moved down, even when it alone exceeds
+                // the clip edge.
+                if ((originX + c.Width) > clip && originX != cursorWrapX)  
                 {
                     // Wrap on the right side
                     originY += rowheight + m_attr.VerticalPadding;

@@ -129,7 +129,7 @@ namespace PELVAVIO.Common.UI.WinForms.Layouts
                         c.Top = originY;
                         break;
                     case ItemAllignment.Right:
-                        c.Top = originY - m_attr.TopMargin + composite.Height - c.Height;
+                        c.Top = originY - m_attr.TopMargin + composite.Height - m_attr.BottomMargin - c.Height;
                         break;
                 }
                 c.Left = cursorPositionX;

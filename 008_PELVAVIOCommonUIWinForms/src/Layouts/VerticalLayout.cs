@@ -135,7 +135,7 @@ namespace PELVAVIO.Common.UI.WinForms.Layouts
                         c.Left = originX;
                         break;
                     case ItemAllignment.Right:
-                        c.Left = originX - m_attr.LeftMargin + composite.Width - c.Width;
+                        c.Left = originX - m_attr.LeftMargin + composite.Width - m_attr.RightMargin - c.Width;
                         break;
                 }
                 // With SizeToContainer every child is stretched to the inner client width;
