@@ -67,10 +67,8 @@ namespace PELVAVIO.Common.DomainObjects
 
         public DecimalContainer()
         {
-            // All three 32-bit parts set, negative sign and scale 0 give Decimal.MinValue. That
-            // value marks a container that has not been given a number yet.
-            m_DECIMAL =
-                new Decimal(-1, -1, -1, true, 0);
+            // Decimal.MinValue marks a container that has not been given a number yet.
+            m_DECIMAL = Decimal.MinValue;
         }
         public DecimalContainer(Decimal Argument)
         {

@@ -12,19 +12,19 @@ namespace PELVAVIO.Common.DomainObjects
 		{
 			string str = format;
 
-			object[] dummy = null;
+			object[] formatArgs = null;
 			
             try
 			{                
                 if (args != null)
                 {
-                    dummy = new object[args.Length];
-                    args.CopyTo(dummy, 0);
+                    formatArgs = new object[args.Length];
+                    args.CopyTo(formatArgs, 0);
                 }
                 else
-                    dummy = new object[0];
+                    formatArgs = new object[0];
 
-                str = string.Format(format, dummy);
+                str = string.Format(format, formatArgs);
 			}
 			catch
 			{
