@@ -565,7 +565,7 @@ namespace PELVAVIO.ARM.DomainObjects
 		{
 			// The stored version is read but not compared to Version. Any stream that has the key
 			// is accepted.
-			String dummy = info.GetString("version");
+			String version = info.GetString("version");
 			m_ORDER_LEG_ID = info.GetInt32("m_ORDER_LEG_ID");
 			m_ORIGIN_STOP_DETAIL_INSTANCE_ID = info.GetInt32("m_ORIGIN_STOP_DETAIL_INSTANCE_ID");
 			m_DEST_STOP_DETAIL_INSTANCE_ID = info.GetInt32("m_DEST_STOP_DETAIL_INSTANCE_ID");

@@ -544,7 +544,8 @@ namespace PELVAVIO.ARM.DomainObjects
         /// nothing checks it, so a stream written under another Version string loads the same way.
         /// </summary>
         public ArmPartPackaging(SerializationInfo info, StreamingContext context)
-        {            String version = info.GetString("version");
+        {
+            String version = info.GetString("version");
 
             // Int32.MinValue comes back as written, so a field that was "null" before
             // serialization is still "null" afterwards under the IsNull checks.
