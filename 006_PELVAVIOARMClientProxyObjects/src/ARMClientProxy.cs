@@ -19,7 +19,8 @@ namespace PELVAVIO.ARMClient.ProxyObjects
 		
 		public ArmStopSummary GetStopSummary(int EZStopId)
 		{
-			ArmWS2 webSvc = GetArmWs(); byte[] bytes = webSvc.GetStopSummary(EZStopId);
+			ArmWS2 webSvc = GetArmWs();
+			byte[] bytes = webSvc.GetStopSummary(EZStopId);
 			return SerializationUtility.BinaryDeserialize(bytes) as ArmStopSummary;
 		}
 		
@@ -68,7 +69,6 @@ namespace PELVAVIO.ARMClient.ProxyObjects
 
 			try
 			{
-				XmlDocument xml = new XmlDocument();
 				byte[] bytes = webSvc.GetTripByStopId(StopDetailInstanceId);
 
 				//Convert it to an object
