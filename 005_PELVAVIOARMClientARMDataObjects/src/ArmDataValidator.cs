@@ -175,7 +175,7 @@ namespace PELVAVIO.ARMClient.ARMDataObjects
 			{
 				// The driver signature is checked per stop, so one message is added for every
 				// unsigned stop.
-				if(!SignatureCompleted(stop.STOP_DETAIL_INSTANCE_ID, 100000))
+				if(!SignatureCompleted(stop.STOP_DETAIL_INSTANCE_ID, (int)ArmStopManager.SIGNATURE_TYPE.DriverSignature))
 				{
 					AddError(new ArmDataValidationError("Signatures","Driver signature has not been completed"));
 				}
@@ -189,7 +189,7 @@ namespace PELVAVIO.ARMClient.ARMDataObjects
 
 					// A stop that is the origin of several order legs adds one supplier error per
 					// leg.
-					if(orderLeg.ORIGIN_STOP_DETAIL_INSTANCE_ID == stop.STOP_DETAIL_INSTANCE_ID && !SignatureCompleted(stop.STOP_DETAIL_INSTANCE_ID, 100001))
+					if(orderLeg.ORIGIN_STOP_DETAIL_INSTANCE_ID == stop.STOP_DETAIL_INSTANCE_ID && !SignatureCompleted(stop.STOP_DETAIL_INSTANCE_ID, (int)ArmStopManager.SIGNATURE_TYPE.SupplierSignature))
 					{
 						AddError(new ArmDataValidationError("Signatures","Supplier signature has not been completed"));
 					}

@@ -34,7 +34,7 @@ namespace PELVAVIO.ARMClient.ARMDataObjects
 		/// </summary>
 		public ArmStopReference AddDeliveryNote(int StopDetailInstanceId, int OrderLegId, string ReferenceNumber, double Weight)
 		{			
-			return AddStopReference(100007, ReferenceNumber, StopDetailInstanceId, OrderLegId, int.MinValue, Weight);
+			return AddStopReference((int)ArmReferenceType.DeliveryNote, ReferenceNumber, StopDetailInstanceId, OrderLegId, int.MinValue, Weight);
 		}
 
 		/// <summary>
