@@ -22,19 +22,19 @@ namespace PELVAVIO.ARMClient.ARMDataObjects
         }
         public override bool Test(PELVAVIO.Common.DomainObjects.DomainObject obj)
         {
-            // armreq is null for anything that is not an ArmRequirement; the && below keeps Test1
+            // armreq is null for anything that is not an ArmRequirement; the && below keeps TestOrders
             // from running in that case, because base.Test must fail first.
             ArmRequirement armreq = obj as ArmRequirement;
 
             // The base RequirementFilter test runs first, so the include-zero-requirements rule
             // given to the constructor applies before the order match.
-            if(  base.Test(obj) && Test1( armreq ) )
+            if(  base.Test(obj) && TestOrders( armreq ) )
             {
                 return true;
             }
             return false;
         }
-        private bool Test1( ArmRequirement r )
+        private bool TestOrders( ArmRequirement r )
         {
             // Linear scan over the orders: an empty array matches nothing, and a null array throws
             // on Length.

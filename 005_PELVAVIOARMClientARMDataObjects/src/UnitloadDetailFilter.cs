@@ -86,13 +86,13 @@ namespace PELVAVIO.ARMClient.ARMDataObjects
             ArmUnitloadDetail dObj = obj as ArmUnitloadDetail;
 
             // testing is done, in this case, by evaluating the super test method
-            if( base.Test(obj) && Test1( dObj ) )
+            if( base.Test(obj) && TestRequirements( dObj ) )
             {
                 return true;
             }
             return false;
         }
-        private bool Test1( ArmUnitloadDetail uld )
+        private bool TestRequirements( ArmUnitloadDetail uld )
         {
             // Linear scan: with n details and m requirements, filtering costs n×m comparisons, for
             // example 200×50 = 10000. An empty list matches nothing.
