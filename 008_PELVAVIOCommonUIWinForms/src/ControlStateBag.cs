@@ -38,9 +38,9 @@ namespace PELVAVIO.Common.UI.WinForms
 			SoapFormatter formatter = new SoapFormatter();
 			formatter.Serialize(ms, m_values);
 
-			byte[] addy = ms.ToArray();
-			char[] charData = new char[addy.Length];
-			for (int i=0; i < addy.Length; i++) charData[i] = (char)addy[i];
+			byte[] byteData = ms.ToArray();
+			char[] charData = new char[byteData.Length];
+			for (int i=0; i < byteData.Length; i++) charData[i] = (char)byteData[i];
 
 			writer.WriteRaw(charData, 0, charData.Length);
 			ms.Close();
@@ -82,9 +82,9 @@ namespace PELVAVIO.Common.UI.WinForms
 		public void RestoreControlState(XmlReader reader, Control outerControl) 
 		{
 			char[] charData = reader.ReadInnerXml().ToCharArray();
-			byte[] addy = new Byte[charData.Length];
-			for (int i=0; i < charData.Length; i++) addy[i] = (byte)charData[i];
-			MemoryStream ms = new MemoryStream(addy);
+			byte[] byteData = new Byte[charData.Length];
+			for (int i=0; i < charData.Length; i++) byteData[i] = (byte)charData[i];
+			MemoryStream ms = new MemoryStream(byteData);
 			SoapFormatter formatter = new SoapFormatter();
 			m_values = (Hashtable)formatter.Deserialize(ms);
 			RestoreControlState(outerControl);

@@ -1,6 +1,3 @@
-using System.Windows.Forms;
-
-
 namespace PELVAVIO.Common.UI.WinForms
 {
 	#region IListItemDecorator class
@@ -42,22 +39,4 @@ namespace PELVAVIO.Common.UI.WinForms
 	}
 
     #endregion
-
-	#region ItemAllignment enum
-	public enum ItemAllignment
-	{
-		Center,
-		Left,
-		Right
-	}
-	#endregion
-
-	#region SortOrder enum
-	public enum SortOrder
-	{
-		None,
-		Ascending,
-		Descending
-	}
-	#endregion
 }

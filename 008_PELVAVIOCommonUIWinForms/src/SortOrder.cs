@@ -1,0 +1,11 @@
+namespace PELVAVIO.Common.UI.WinForms
+{
+	#region SortOrder enum
+	public enum SortOrder
+	{
+		None,
+		Ascending,
+		Descending
+	}
+	#endregion
+}
