@@ -788,19 +788,19 @@ namespace PELVAVIO.ARMClient
 		private void OpenExisting()
 		{
 			// Create the open file diaglog
-			OpenFileDialog m_OpenDialog = new OpenFileDialog();
+			OpenFileDialog openDialog = new OpenFileDialog();
 
 			// Setup the dialog
-			m_OpenDialog.InitialDirectory = ConfigurationSettings.AppSettings["WORKING_DIRECTORY"];
-			m_OpenDialog.Filter = "xml files (*.xml)|*.xml";
-			m_OpenDialog.FilterIndex = 1;
-			m_OpenDialog.RestoreDirectory = true;
-			m_OpenDialog.Multiselect = false;			
+			openDialog.InitialDirectory = ConfigurationSettings.AppSettings["WORKING_DIRECTORY"];
+			openDialog.Filter = "xml files (*.xml)|*.xml";
+			openDialog.FilterIndex = 1;
+			openDialog.RestoreDirectory = true;
+			openDialog.Multiselect = false;			
 
-			if(m_OpenDialog.ShowDialog() == DialogResult.OK)
+			if(openDialog.ShowDialog() == DialogResult.OK)
 			{
 				// Load the trip
-				m_controller.LoadExistingTrip(m_OpenDialog.FileName);
+				m_controller.LoadExistingTrip(openDialog.FileName);
 
 				// check to make sure there is only one stop
 				ArmStop[]	stops = m_controller.ARMDoc.RouteManager.GetStops();

@@ -214,11 +214,9 @@ namespace PELVAVIO.ARMClient.Panels
             }
 
             m_Requirements = this.m_ARMController.ARMDoc.OrderManager.GetRequirementsForStop(m_ARMController.StopInstanceId);
-            ArmRequirement armRequirement = null;
 
-            foreach(ArmRequirement request in m_Requirements)
+            foreach(ArmRequirement armRequirement in m_Requirements)
             {
-                armRequirement = request;
                 // A null actual container quantity is written back to the requirement as zero,
                 // which changes the stored object, not just the display.
                 if ( armRequirement.ACTUAL_CONTAINER_QTYIsNull() )
