@@ -53,8 +53,8 @@ namespace PELVAVIO.ARMClient
 		private PELVAVIO.ARMClient.Panels.Variances							ucVariances;
 		private PELVAVIO.ARMClient.Panels.UnitLoads							ucUnitLoads;
 		private DevComponents.DotNetBar.SideBar sideBarARM;
-		private DevComponents.DotNetBar.SideBarPanelItem sideBarPanelItem1;
-		private DevComponents.DotNetBar.SideBarPanelItem sideBarPanelItem2;
+		private DevComponents.DotNetBar.SideBarPanelItem sideBarPanelRouteInfo;
+		private DevComponents.DotNetBar.SideBarPanelItem sideBarPanelMisc;
 		private DevComponents.DotNetBar.ButtonItem ScanTag;
 		private DevComponents.DotNetBar.ButtonItem Driver;
 		private DevComponents.DotNetBar.ButtonItem Arrival;
@@ -194,7 +194,7 @@ namespace PELVAVIO.ARMClient
 			this.ucVariances = new PELVAVIO.ARMClient.Panels.Variances();
 			this.ucUnitLoads = new PELVAVIO.ARMClient.Panels.UnitLoads();
 			this.sideBarARM = new DevComponents.DotNetBar.SideBar();
-			this.sideBarPanelItem1 = new DevComponents.DotNetBar.SideBarPanelItem();
+			this.sideBarPanelRouteInfo = new DevComponents.DotNetBar.SideBarPanelItem();
 			this.ScanTag = new DevComponents.DotNetBar.ButtonItem();
 			this.Driver = new DevComponents.DotNetBar.ButtonItem();
 			this.Arrival = new DevComponents.DotNetBar.ButtonItem();
@@ -209,7 +209,7 @@ namespace PELVAVIO.ARMClient
 			this.Finished = new DevComponents.DotNetBar.ButtonItem();
 			this.Exit = new DevComponents.DotNetBar.ButtonItem();
 			this.ilOutlookBar = new System.Windows.Forms.ImageList(this.components);
-			this.sideBarPanelItem2 = new DevComponents.DotNetBar.SideBarPanelItem();
+			this.sideBarPanelMisc = new DevComponents.DotNetBar.SideBarPanelItem();
 			this.Open = new DevComponents.DotNetBar.ButtonItem();
 			this.GetIP = new DevComponents.DotNetBar.ButtonItem();
 			this.About = new DevComponents.DotNetBar.ButtonItem();
@@ -271,15 +271,15 @@ namespace PELVAVIO.ARMClient
 				| System.Windows.Forms.AnchorStyles.Left)));
 			this.sideBarARM.BackColor = System.Drawing.SystemColors.ControlDark;
 			this.sideBarARM.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.sideBarARM.ExpandedPanel = this.sideBarPanelItem1;
+			this.sideBarARM.ExpandedPanel = this.sideBarPanelRouteInfo;
 			this.sideBarARM.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.sideBarARM.Images = this.ilOutlookBar;
 			this.sideBarARM.ImagesLarge = null;
 			this.sideBarARM.ImagesMedium = null;
 			this.sideBarARM.Name = "sideBarARM";
 			this.sideBarARM.Panels.AddRange(new DevComponents.DotNetBar.BaseItem[] {
-																					   this.sideBarPanelItem1,
-																					   this.sideBarPanelItem2});
+																					   this.sideBarPanelRouteInfo,
+																					   this.sideBarPanelMisc});
 			this.sideBarARM.ShowShortcutKeysInToolTips = true;
 			this.sideBarARM.Size = new System.Drawing.Size(102, 711);
 			this.sideBarARM.TabIndex = 7;
@@ -288,13 +288,13 @@ namespace PELVAVIO.ARMClient
 			this.sideBarARM.ThemeAware = true;
 			this.sideBarARM.ItemClick += new System.EventHandler(this.sideBarARM_ItemClick);
 			// 
-			// sideBarPanelItem1
+			// sideBarPanelRouteInfo
 			// 
-			this.sideBarPanelItem1.BackgroundStyle.BackgroundImageAlpha = ((System.Byte)(255));
-			this.sideBarPanelItem1.BackgroundStyle.Border = DevComponents.DotNetBar.eBorderType.None;
-			this.sideBarPanelItem1.BackgroundStyle.TextTrimming = System.Drawing.StringTrimming.EllipsisCharacter;
-			this.sideBarPanelItem1.Name = "sideBarPanelItem1";
-			this.sideBarPanelItem1.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
+			this.sideBarPanelRouteInfo.BackgroundStyle.BackgroundImageAlpha = ((System.Byte)(255));
+			this.sideBarPanelRouteInfo.BackgroundStyle.Border = DevComponents.DotNetBar.eBorderType.None;
+			this.sideBarPanelRouteInfo.BackgroundStyle.TextTrimming = System.Drawing.StringTrimming.EllipsisCharacter;
+			this.sideBarPanelRouteInfo.Name = "sideBarPanelRouteInfo";
+			this.sideBarPanelRouteInfo.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
 																								this.ScanTag,
 																								this.Driver,
 																								this.Arrival,
@@ -308,9 +308,9 @@ namespace PELVAVIO.ARMClient
 																								this.ETA,
 																								this.Finished,
 																								this.Exit});
-			this.sideBarPanelItem1.Text = "Route Info";
-			this.sideBarPanelItem1.ThemeAware = true;
-			this.sideBarPanelItem1.TopItemIndex = 0;
+			this.sideBarPanelRouteInfo.Text = "Route Info";
+			this.sideBarPanelRouteInfo.ThemeAware = true;
+			this.sideBarPanelRouteInfo.TopItemIndex = 0;
 			// 
 			// ScanTag
 			// 
@@ -436,19 +436,19 @@ namespace PELVAVIO.ARMClient
 			this.ilOutlookBar.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("ilOutlookBar.ImageStream")));
 			this.ilOutlookBar.TransparentColor = System.Drawing.Color.Transparent;
 			// 
-			// sideBarPanelItem2
+			// sideBarPanelMisc
 			// 
-			this.sideBarPanelItem2.BackgroundStyle.BackgroundImageAlpha = ((System.Byte)(255));
-			this.sideBarPanelItem2.BackgroundStyle.Border = DevComponents.DotNetBar.eBorderType.None;
-			this.sideBarPanelItem2.BackgroundStyle.TextTrimming = System.Drawing.StringTrimming.EllipsisCharacter;
-			this.sideBarPanelItem2.Name = "sideBarPanelItem2";
-			this.sideBarPanelItem2.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
+			this.sideBarPanelMisc.BackgroundStyle.BackgroundImageAlpha = ((System.Byte)(255));
+			this.sideBarPanelMisc.BackgroundStyle.Border = DevComponents.DotNetBar.eBorderType.None;
+			this.sideBarPanelMisc.BackgroundStyle.TextTrimming = System.Drawing.StringTrimming.EllipsisCharacter;
+			this.sideBarPanelMisc.Name = "sideBarPanelMisc";
+			this.sideBarPanelMisc.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
 																								this.Open,
 																								this.GetIP,
 																								this.About});
-			this.sideBarPanelItem2.Text = "Misc";
-			this.sideBarPanelItem2.ThemeAware = true;
-			this.sideBarPanelItem2.TopItemIndex = 0;
+			this.sideBarPanelMisc.Text = "Misc";
+			this.sideBarPanelMisc.ThemeAware = true;
+			this.sideBarPanelMisc.TopItemIndex = 0;
 			// 
 			// Open
 			// 
@@ -819,7 +819,7 @@ namespace PELVAVIO.ARMClient
 					HideAllUserControls();
 					RefreshDataAll();
 					// Expands Route Info so its buttons show after opening from Misc.
-					sideBarPanelItem1.Expanded = true;
+					sideBarPanelRouteInfo.Expanded = true;
 					ucRouteSummary.Show();
 				}
 				else

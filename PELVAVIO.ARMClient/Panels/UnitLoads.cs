@@ -28,7 +28,7 @@ namespace PELVAVIO.ARMClient.Panels
         private Label lbl_Title;
         private ArrayList m_UnitLoads = new ArrayList();
         private Utilities m_Utilities = new Utilities();
-        private Label label1;
+        private Label lbl_Details;
         private PELVAVIO.Common.UI.WinForms.SortableListView listView_UnitLoad;
 
 
@@ -100,7 +100,7 @@ namespace PELVAVIO.ARMClient.Panels
 			this.tree_UnitLoads = new System.Windows.Forms.TreeView();
 			this.lbl_Title = new System.Windows.Forms.Label();
 			this.listView_UnitLoad = new PELVAVIO.Common.UI.WinForms.SortableListView();
-			this.label1 = new System.Windows.Forms.Label();
+			this.lbl_Details = new System.Windows.Forms.Label();
 			this.SuspendLayout();
 			// 
 			// tb_UnitLoads
@@ -122,7 +122,7 @@ namespace PELVAVIO.ARMClient.Panels
 			this.tb_UnitLoads.ShowToolTips = true;
 			this.tb_UnitLoads.Size = new System.Drawing.Size(56, 40);
 			this.tb_UnitLoads.TabIndex = 31;
-			this.tb_UnitLoads.ButtonClick += new System.Windows.Forms.ToolBarButtonClickEventHandler(this.toolBar1_ButtonClick);
+			this.tb_UnitLoads.ButtonClick += new System.Windows.Forms.ToolBarButtonClickEventHandler(this.tb_UnitLoads_ButtonClick);
 			// 
 			// tbtn_Delete
 			// 
@@ -182,19 +182,19 @@ namespace PELVAVIO.ARMClient.Panels
 			this.listView_UnitLoad.TabIndex = 54;
 			this.listView_UnitLoad.View = System.Windows.Forms.View.Details;
 			// 
-			// label1
+			// lbl_Details
 			// 
-			this.label1.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
-			this.label1.Location = new System.Drawing.Point(320, 32);
-			this.label1.Name = "label1";
-			this.label1.Size = new System.Drawing.Size(92, 23);
-			this.label1.TabIndex = 55;
-			this.label1.Text = "Details:";
-			this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.lbl_Details.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.lbl_Details.Location = new System.Drawing.Point(320, 32);
+			this.lbl_Details.Name = "lbl_Details";
+			this.lbl_Details.Size = new System.Drawing.Size(92, 23);
+			this.lbl_Details.TabIndex = 55;
+			this.lbl_Details.Text = "Details:";
+			this.lbl_Details.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			// 
 			// UnitLoads
 			// 
-			this.Controls.Add(this.label1);
+			this.Controls.Add(this.lbl_Details);
 			this.Controls.Add(this.listView_UnitLoad);
 			this.Controls.Add(this.lbl_Title);
 			this.Controls.Add(this.tree_UnitLoads);
@@ -328,7 +328,7 @@ namespace PELVAVIO.ARMClient.Panels
             }
         }
 
-        private void toolBar1_ButtonClick(object sender, System.Windows.Forms.ToolBarButtonClickEventArgs e)
+        private void tb_UnitLoads_ButtonClick(object sender, System.Windows.Forms.ToolBarButtonClickEventArgs e)
         {
             // Buttons are dispatched on their Tag string, which the designer sets to "Delete".
             // Renaming the Tag without updating this case silently disables the button.

@@ -24,7 +24,7 @@ namespace PELVAVIO.ARMClient.Panels
         private System.Windows.Forms.ToolBarButton tbtn_Confirm;
         private System.Windows.Forms.ImageList il_Variances;
         private System.Windows.Forms.Label lbl_Count;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label lbl_CountCaption;
         private ArmRequirement[] m_Requirements = null;
 
 		public Variances()
@@ -81,7 +81,7 @@ namespace PELVAVIO.ARMClient.Panels
             this.tbtn_Confirm = new System.Windows.Forms.ToolBarButton();
             this.il_Variances = new System.Windows.Forms.ImageList(this.components);
             this.lbl_Count = new System.Windows.Forms.Label();
-            this.label1 = new System.Windows.Forms.Label();
+            this.lbl_CountCaption = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 
             // listView_Variances
@@ -172,22 +172,22 @@ namespace PELVAVIO.ARMClient.Panels
             this.lbl_Count.TabIndex = 50;
             this.lbl_Count.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
-            // label1
+            // lbl_CountCaption
             // 
-            this.label1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.label1.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, ((System.Drawing.FontStyle)(System.Drawing.FontStyle.Bold)), System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
-            this.label1.Location = new System.Drawing.Point(20, 676);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(48, 23);
-            this.label1.TabIndex = 49;
-            this.label1.Text = "Count:";
-            this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lbl_CountCaption.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.lbl_CountCaption.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, ((System.Drawing.FontStyle)(System.Drawing.FontStyle.Bold)), System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+            this.lbl_CountCaption.Location = new System.Drawing.Point(20, 676);
+            this.lbl_CountCaption.Name = "lbl_CountCaption";
+            this.lbl_CountCaption.Size = new System.Drawing.Size(48, 23);
+            this.lbl_CountCaption.TabIndex = 49;
+            this.lbl_CountCaption.Text = "Count:";
+            this.lbl_CountCaption.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // Variances
             // 
             this.Controls.Add(this.listView_Variances);
             this.Controls.Add(this.lbl_Count);
-            this.Controls.Add(this.label1);
+            this.Controls.Add(this.lbl_CountCaption);
             this.Controls.Add(this.tb_Variances);
             this.Controls.Add(this.cb_ShowConfirmed);
             this.Controls.Add(this.lbl_Title);
